@@ -1,0 +1,822 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using System.IO;
+
+namespace istat
+{
+    public partial class DeklF : Form
+    {
+        private void otwórzDoKorektyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Tab.Focus();
+
+            DialogResult f;
+            bool AB = true;
+            string ktory_plik;
+            if (nazwa_pliku != "")
+                if (IsPolish)
+                    ktory_plik = " w pliku " + nazwa_pliku;
+                else
+                    ktory_plik = " in file " + nazwa_pliku;
+            else
+                ktory_plik = "";
+
+            if (!HasChanges) f = DialogResult.No;
+            else
+            {
+                if (IsPolish)
+                    f = MessageBox.Show("Czy zapisać zmiany" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
+                                               MessageBoxIcon.Question);
+                else
+                    f = MessageBox.Show("Save changes" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
+                                              MessageBoxIcon.Question);
+            }
+
+            if (f == DialogResult.Yes)
+                if (!korekta) AB = SaveDeclaration(false);
+                else AB = zapisz_IST();
+            if ((f == DialogResult.No | f == DialogResult.Yes) & (AB))
+            {
+                Directory.SetCurrentDirectory(inidir);
+                otworzIstDlg.InitialDirectory = inidir + "\\Deklaracje";
+
+
+                if (otworzIstDlg.ShowDialog() == DialogResult.OK)
+                {
+                    XmlDocument xml = new XmlDocument();
+                    xml.XmlResolver = null;
+                    try
+                    {
+                        xml.Load(otworzIstDlg.FileName);
+                        int h = 0;
+
+                        foreach (XmlNode tn in xml.DocumentElement.ChildNodes[0].ChildNodes)
+                        {
+                            if (tn.Name != "PodmiotZobowiazany" & tn.Name != "Zglaszajacy" & tn.Name != "Wypelniajacy") h++;
+                        }
+
+                        string nspace = "";
+                        try
+                        {
+                            nspace = xml.DocumentElement.Attributes["xmlns:ist"].Value;
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        try
+                        {
+                            nspace = xml.DocumentElement.Attributes["xmlns"].Value;
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        if (nspace == "http://www.krakow.uc.gov.pl/Intrastat/IST-XML/xsd/ISTw1r1.xsd" | nspace == "http://www.mf.gov.pl/xsd/Intrastat/IST.xsd")
+                            //korekta korekty
+                            if (xml.DocumentElement.ChildNodes[0].Attributes["Rodzaj"].Value != "P")
+                                if (h != 0)
+                                {
+                                    try
+                                    {
+                                        email.Text = xml.DocumentElement.Attributes["Email"].Value;
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                    ownNumberText.Text = xml.DocumentElement.ChildNodes[0].Attributes["NrWlasny"].Value;
+                                    OfficeCode.Text = "420000";
+
+                                    if (xml.DocumentElement.ChildNodes[0].Attributes["Typ"].Value == "P") typDekl_P.Checked = true;
+                                    if (xml.DocumentElement.ChildNodes[0].Attributes["Typ"].Value == "W") typDekl_W.Checked = true;
+
+                                    PeriodYear.Value = short.Parse(xml.DocumentElement.ChildNodes[0].Attributes["Rok"].Value);
+                                    PeriodMonth.Minimum = 0;
+                                    PeriodMonth.Value = short.Parse(xml.DocumentElement.ChildNodes[0].Attributes["Miesiac"].Value);
+                                    DeclarationNumber.Text = xml.DocumentElement.ChildNodes[0].Attributes["Numer"].Value;
+                                    DeclarationVersion.Text = xml.DocumentElement.ChildNodes[0].Attributes["Wersja"].Value;
+                                    Miejscowosc.Text = xml.DocumentElement.ChildNodes[0].Attributes["Miejscowosc"].Value;
+                                    Data.Text = xml.DocumentElement.ChildNodes[0].Attributes["Data"].Value;
+
+                                    SenderName.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nazwa"].Value;
+                                    SenderStreet.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["UlicaNumer"].Value;
+                                    SenderPostalCode.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["KodPocztowy"].Value;
+                                    SenderCity.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Miejscowosc"].Value;
+                                    SenderTaxId.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nip"].Value;
+                                    try
+                                    {
+                                        SenderRegon.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Regon"].Value;
+                                        regonZ.Checked = SenderRegon.Text == "" ? true : false;
+                                    }
+                                    catch (Exception)
+                                    {
+                                        regonZ.Checked = true;
+                                    }
+
+                                    try
+                                    {
+                                        ReceiverName.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nazwa"].Value;
+                                        ReceiverStreet.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["UlicaNumer"].Value;
+                                        ReceiverPostalCode.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["KodPocztowy"].Value;
+                                        ReceiverCity.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Miejscowosc"].Value;
+                                        ReceiverTaxId.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nip"].Value;
+                                        try
+                                        {
+                                            ReceiverRegon.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Regon"].Value;
+                                            regonP.Checked = ReceiverRegon.Text == "" ? true : false;
+                                        }
+                                        catch (Exception)
+                                        {
+                                            regonP.Checked = true;
+                                        }
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+
+                                    ContactName.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[xml.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["NazwiskoImie"].Value;
+                                    try
+                                    {
+                                        ContactPhone.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[xml.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["Telefon"].Value;
+                                    }
+                                    catch (Exception)
+                                    { }
+                                    try
+                                    {
+                                        ContactFax.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[xml.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["Faks"].Value;
+                                    }
+                                    catch (Exception)
+                                    { }
+                                    try
+                                    {
+                                        ContactEmail.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[xml.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["Email"].Value;
+                                    }
+                                    catch (Exception)
+                                    { }
+                                    try
+                                    {
+                                        ContactRegistrationNumber.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[xml.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["NrWpisu"].Value;
+                                    }
+                                    catch (Exception)
+                                    { }
+
+                                    Towary.Clear();
+                                    bindingSource.ResetBindings(true);
+                                    Tab.SelectedIndex = 1;
+
+                                    foreach (XmlNode tn in xml.DocumentElement.ChildNodes[0].ChildNodes)
+                                    {
+                                        if (tn.Name != "PodmiotZobowiazany" & tn.Name != "Zglaszajacy" & tn.Name != "Wypelniajacy")
+                                        {
+                                            Towar t = new Towar();
+
+                                            // p10 nie musi istnieć - uwaga patrz pdf instrukcja nowego IST
+                                            // http://sww.mf.gov.pl/wyswietlanie-dokumentu/intrastat-2018/formularz-ist
+                                            try
+                                            {
+                                                t.Column10 = tn.Attributes["OpisTowaru"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            t.Column11 = tn.Attributes["KrajPrzeznaczeniaWysylki"].Value;
+
+                                            try
+                                            {
+                                                t.Column12 = tn.Attributes["WarunkiDostawy"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            try
+                                            {
+                                                t.Column13 = tn.Attributes["RodzajTransakcji"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            t.Column14 = tn.Attributes["KodTowarowy"].Value;
+
+                                            try
+                                            {
+                                                t.Column15 = tn.Attributes["RodzajTransportu"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            try
+                                            {
+                                                t.Column16 = tn.Attributes["KrajPochodzenia"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            try
+                                            {
+                                                t.Column17 = tn.Attributes["MasaNetto"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            try
+                                            {
+                                                t.Column18 = tn.Attributes["IloscUzupelniajacaJm"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            try
+                                            {
+                                                t.Column19 = tn.Attributes["WartoscFaktury"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            try
+                                            {
+                                                t.Column20 = tn.Attributes["WartoscStatystyczna"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+                                            //Contrahent
+                                            try
+                                            {
+                                                t.Column22 = tn.Attributes["IdKontrahenta"].Value;
+                                            }
+                                            catch (Exception)
+                                            { }
+
+                                            t.IsNew = false;
+                                            Towary.Add(t);
+                                        }
+                                    }
+                                    gbKorekta.Visible = true;
+                                    gbKorekta.Enabled = true;
+                                    lbNotatki.Visible = false;
+                                    rbNotatki.Visible = false;
+
+                                    Tab.SelectedIndex = 0;
+                                    bindingSource.ResetBindings(true);
+
+                                    korekta = true;
+                                    KindCorrection.Checked = true;
+                                    KindOriginal.Enabled = false;
+                                    KindReplacement.Enabled = false;
+                                    DeclarationVersion.Enabled = true;
+
+                                    zerowa.Checked = false;
+                                    zerowa.Enabled = false;
+
+                                    if (IsPolish)
+                                        Tab.TabPages[1].Text = "Towary - korekta zgłoszenia";
+                                    else Tab.TabPages[1].Text = "Goods - correction of decralation";
+
+                                    Tab.TabPages[2].Text = "-";
+
+                                    wczytaj();
+                                    HasChanges = false;
+                                    aktualizujNrWlasny();
+                                }
+                                else
+                                {
+                                    if (IsPolish)
+                                        MessageBox.Show("Nie można korygować zgłoaszenia 'zerowego' (bez pozycji towarowych). Aby skorygować takie zgłoszenie należy utworzyć nowe zgłoszenie wybierając Plik -> Nowy, a w polu 2 zaznaczyć Zamiana zgłoszenia");
+                                    else
+                                        MessageBox.Show("Can not correct decraration without any goods item. To correct nil decralation - make a new one from menu: File -> New, and in the field number 2 chose 'Replacement'");
+                                }
+                            else
+                            {
+                                if (IsPolish)
+                                    MessageBox.Show("Nie można korygować korekty zgłoszenia. Korektę należy zawsze robić do zgłoszenia pierwotnego lub zamiany zgłoszenia.");
+                                else
+                                    MessageBox.Show("Can not correct the correction of declaration. Correction of declaration is allowed only from first declaration or replace declaration.");
+                            }
+                        else
+                        {
+                            if (IsPolish)
+                                MessageBox.Show("Plik nie jest plikiem zgłoszenia Intrastat.");
+                            else
+                                MessageBox.Show("The file is not a Intrastat declaration.");
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        if (IsPolish)
+                            MessageBox.Show("Nieprawidłowy plik XML!");
+                        else
+                            MessageBox.Show("Invalid XML file!");
+                    }
+                }
+            }
+        }
+
+
+        private void korektaCb_CheckedChanged(object sender, EventArgs e)
+        {
+            if (anulowanieCb.Checked & korektaCb.Checked) anulowanieCb.Checked = !korektaCb.Checked;
+            Towary[bindingSource.Position].korekta = korektaCb.Checked;
+            wczytaj();
+            HasChanges = true;
+        }
+
+        private void anulowanieCb_CheckedChanged(object sender, EventArgs e)
+        {
+            if (korektaCb.Checked & anulowanieCb.Checked) korektaCb.Checked = !anulowanieCb.Checked;
+            Towary[bindingSource.Position].anulowanie = anulowanieCb.Checked;
+            wczytaj();
+            HasChanges = true;
+        }
+
+        private void BN_Validating(object sender, CancelEventArgs e)
+        {
+            if (IsPolish)
+                MessageBox.Show("Pozycja towarowa nie może być usunięta z listy, jeśli chcesz anulować pozycję zaznacz opcję \"Anulowanie pozycji\"");
+            else
+                MessageBox.Show("The goods item can not be deleted from list, if You want cancel an item chose option \"Cancelation of this item\"");
+            e.Cancel = true;
+        }
+
+        private void oProgramieToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            oprogramieF o = new oprogramieF();
+            o.ShowDialog();
+        }
+
+        private void zapisz_ustawienia(object sender, EventArgs e)
+        {
+            // to oddaje focus kontrolce Tab - dla Enter - które 'przechwytuje' zatwierdzenie do ustawień
+            Tab.Focus();
+
+            DialogResult f;
+            if (IsPolish)
+                f = MessageBox.Show("Czy ustawić dane z zakładki \"Dane identyfikacyjne\" jako domyślne?", "Ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            else
+                f = MessageBox.Show("Set data from tab \"Identification data\" as default data?", "Ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (f == DialogResult.Yes)
+            {
+                Directory.SetCurrentDirectory(inidir);
+                XmlDocument ustawienia = new XmlDocument();
+                ustawienia.XmlResolver = null;
+                try
+                {
+                    ustawienia.Load(inidir + "\\ustawienia.xml");
+                }
+                catch (Exception)
+                { }
+                try
+                {
+                    if (ustawienia.DocumentElement.Attributes["xmlns"].Value ==
+                        "http://www.dorvatec.pl/Intrastat/ustawienia/xsd/ustawienia.xsd")
+                    {
+                        try
+                        {
+                            XmlAttribute atr = ustawienia.CreateAttribute("Jezyk");
+                            if (IsPolish)
+                                atr.Value = "PL";
+                            else atr.Value = "ENG";
+                            ustawienia.DocumentElement.Attributes.Append(atr);
+                        }
+                        catch (Exception)
+                        { }
+
+                        ustawienia.DocumentElement.Attributes["Jezyk"].Value = IsPolish ? "PL" : "ENG";
+
+                        ustawienia.DocumentElement.Attributes["Email"].Value = email.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].Attributes["Miejscowosc"].Value = Miejscowosc.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nazwa"].Value = SenderName.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["UlicaNumer"].Value = SenderStreet.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["KodPocztowy"].Value = SenderPostalCode.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Miejscowosc"].Value = SenderCity.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nip"].Value = SenderTaxId.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Regon"].Value = SenderRegon.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nazwa"].Value = ReceiverName.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["UlicaNumer"].Value = ReceiverStreet.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["KodPocztowy"].Value = ReceiverPostalCode.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Miejscowosc"].Value = ReceiverCity.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nip"].Value = ReceiverTaxId.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Regon"].Value = ReceiverRegon.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[ustawienia.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["NazwiskoImie"].Value = ContactName.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[ustawienia.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["Telefon"].Value = ContactPhone.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[ustawienia.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["Faks"].Value = ContactFax.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[ustawienia.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["Email"].Value = ContactEmail.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[ustawienia.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["NrWpisu"].Value = ContactRegistrationNumber.Text;
+                    }
+                    else
+                    {
+                        if (IsPolish)
+                            MessageBox.Show("Zły plik ustawień");
+                        else
+                            MessageBox.Show("Invalid setiings file");
+                        return;
+                    }
+                }
+                catch (Exception)
+                {
+                    if (IsPolish)
+                        MessageBox.Show("Zły plik ustawień");
+                    else
+                        MessageBox.Show("Invalid setiings file");
+                    return;
+                }
+                ustawienia.Save(inidir + "\\ustawienia.xml");
+            }
+        }
+
+        private void eksportujDaneTowarówToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Tab.Focus();
+            if (saveCSVDlg.ShowDialog() == DialogResult.OK)
+            {
+                StreamWriter wy = new StreamWriter(saveCSVDlg.FileName, false, Encoding.UTF8);
+                foreach (Towar t in Towary)
+                {
+                    wy.WriteLine(t.Column10 + ';' + t.Column11 + ';' + t.Column12 + ';' + t.Column13 + ';' + t.Column14 + ';' + t.Column15 + ';' + t.Column16 + ';' + t.Column17 + ';' + t.Column18 + ';' + t.Column19 + ';' + t.Column20 + ';' + t.Column22);
+                }
+                wy.Close();
+            }
+        }
+
+        private void importujDaneTowarówToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DialogResult f;
+            if (IsPolish)
+                f = MessageBox.Show("Import spowoduje usunięcie obecnych pozycji i wczytanie nowych. Czy na pewno chcesz importować?", "ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            else
+                f = MessageBox.Show("Import will delete the current items and load new ones. Are you sure you want to import?", "ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+
+            if (f == DialogResult.Yes)
+                if (openCSVDlg.ShowDialog() == DialogResult.OK)
+                {
+                    HasChanges = true;
+                    Towary.Clear();
+                    Tab.SelectedIndex = 0;
+                    if (IsPolish)
+                        Tab.TabPages[1].Text = "Towary - dane źródłowe";
+                    else Tab.TabPages[1].Text = "Goods - source data";
+                    if (IsPolish)
+                        Tab.TabPages[2].Text = "Towary - zgłoszenie Intrastat";
+                    else Tab.TabPages[2].Text = "Goods - Intrastat declaration";
+                    korekta = false;
+                    KindOriginal.Enabled = true;
+                    KindReplacement.Enabled = true;
+                    zapiszFV.Enabled = true;
+                    zapiszJako.Enabled = true;
+                    gbKorekta.Visible = false;
+                    lbNotatki.Visible = true;
+                    rbNotatki.Visible = true;
+
+                    string a;
+                    int c = 0;
+
+                    progressBar.Maximum = 1000;
+                    progressBar.Value = 0;
+                    progressBar.Visible = true;
+
+                    formKreatotImportu kreator = new formKreatotImportu();
+                    kreator.Plik = openCSVDlg.FileName;
+                    kreator.ShowDialog();
+
+                    Encoding enc = Encoding.GetEncoding(kreator.Kodowanie);
+
+                    StreamReader ry = new StreamReader(openCSVDlg.FileName, enc);
+                    Bledy bledy = new Bledy();
+
+                    while ((a = ry.ReadLine()) != null)
+                    {
+                        if (a.Trim() != "")
+                        {
+                            if (kreator.maNaglowek & c == 0)
+                            {
+                                c++;
+                            }
+                            else
+                            {
+                                c++;
+                                progressBar.PerformStep();
+                                if (progressBar.Value == progressBar.Maximum) progressBar.Maximum = progressBar.Maximum * 2;
+                                Towar t = new Towar();
+                                //P10
+                                try
+                                {
+                                    t.Column10 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    if (t.Column10.Length > 255) t.Column10 = t.Column10.Substring(0, 255);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P10", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                //p11
+                                try
+                                {
+                                    t.Column11 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P11", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                //p12
+                                try
+                                {
+                                    t.Column12 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P12", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                //p13
+                                try
+                                {
+                                    t.Column13 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P13", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                //p14
+                                try
+                                {
+                                    t.Column14 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P14", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                //p15
+                                try
+                                {
+                                    t.Column15 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P15", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                //p16
+                                try
+                                {
+                                    t.Column16 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P16", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                //p17
+                                try
+                                {
+                                    t.Column17 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P17", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                //p18
+                                try
+                                {
+                                    t.Column18 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                }
+                                catch (Exception)
+                                {
+                                    bledy.Dodaj(c, "P18", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                }
+                                bool d = false;
+                                //p19
+                                if (a.Contains(";"))
+                                {
+                                    try
+                                    {
+                                        t.Column19 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                        a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    }
+                                    catch (Exception)
+                                    {
+                                        bledy.Dodaj(c, "P19", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    }
+                                }
+                                else
+                                {
+                                    d = true;
+                                    try
+                                    {
+                                        t.Column19 = a.TrimEnd().TrimStart();
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                }
+                                //p20
+                                if (!d)
+                                    if (a.Contains(";"))
+                                    {
+                                        try
+                                        {
+                                            t.Column20 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                            a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                        }
+                                        catch (Exception)
+                                        {
+                                            bledy.Dodaj(c, "P20", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                        }
+                                    }
+                                    else
+                                    {
+                                        d = true;
+                                        try
+                                        {
+                                            t.Column20 = a.TrimEnd().TrimStart();
+                                        }
+                                        catch (Exception)
+                                        {
+                                        }
+                                    }
+                                //p22
+                                if (!d)
+                                    if (a.Contains(";"))
+                                    {
+                                        try
+                                        {
+                                            t.Column22 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
+                                            a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1).ToUpper();
+                                            if (t.Column22 != "NATURAL PERSON") t.Column22 = t.Column22.Replace(" ", "");
+                                        }
+                                        catch (Exception)
+                                        {
+                                            bledy.Dodaj(c, "P22", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                        }
+                                    }
+                                    else
+                                    {
+                                        d = true;
+                                        try
+                                        {
+                                            t.Column22 = a.TrimEnd().TrimStart();
+                                        }
+                                        catch (Exception)
+                                        { }
+                                    }
+
+                                if (!countryDictionary.ContainsKey(t.Column11) & t.Column11 != "")
+                                {
+                                    bledy.Dodaj(c, "P11", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    t.Column11 = "";
+                                }
+                                if (!incotermDictionary.ContainsKey(t.Column12) & t.Column12 != "")
+                                {
+                                    bledy.Dodaj(c, "P12", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    t.Column12 = "";
+                                }
+                                if (!transactionTypeDictionary.ContainsKey(t.Column13) & t.Column13 != "")
+                                {
+                                    bledy.Dodaj(c, "P13", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    t.Column13 = "";
+                                }
+                                if (!field15Dictionary.ContainsKey(t.Column15) & t.Column15 != "")
+                                {
+                                    bledy.Dodaj(c, "P15", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    t.Column15 = "";
+                                }
+                                if (!originCountryDictionary.ContainsKey(t.Column16) & t.Column16 != "")
+                                {
+                                    bledy.Dodaj(c, "P16", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    t.Column16 = "";
+                                }
+                                t.Column17 = t.Column17.Replace('.', ',');
+                                t.Column18 = t.Column18.Replace('.', ',');
+                                t.Column19 = t.Column19.Replace('.', ',');
+                                t.Column20 = t.Column20.Replace('.', ',');
+                                Towary.Add(t);
+                            }
+                        }
+                    }
+                    kreator.Dispose();
+                    ry.Close();
+                    progressBar.Value = progressBar.Maximum;
+                    if (bledy.Count > 0)
+                    {
+                        BledyF pok_bled = new BledyF(bledy);
+                        pok_bled.Show();
+                    }
+                    bindingSource.ResetBindings(true);
+                    Tab.SelectedIndex = 1;
+                    wczytaj();
+                }
+            progressBar.Visible = false;
+        }
+
+        private void wyślijDeklaracjęDoAdministracjiCelnejToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Tab.Focus();
+            if (MessageBox.Show("Wysłać zgłoszenie do systemu elektronicznego Administracji Celnej?", "ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                Bledy bledy = ValidateHeader();
+                bledy.AddRange(ValidateGoods(Towary));
+                if (bledy.Count > 0)
+                {
+                    BledyF pok_bled = new BledyF(bledy);
+                    pok_bled.Show();
+                }
+                else
+                {
+                    timer1.Enabled = true;
+                }
+            }
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timer1.Enabled = false;
+            MessageBox.Show("Błąd połączenia z Podststemem Wymiany Komunikatów Administarcji Celnej");
+        }
+
+        private void nowyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DialogResult f;
+            bool AB = true;
+            string ktory_plik;
+            if (nazwa_pliku != "")
+                if (IsPolish)
+                    ktory_plik = " w pliku " + nazwa_pliku;
+                else
+                    ktory_plik = " in file " + nazwa_pliku;
+            else
+                ktory_plik = "";
+
+            if (!HasChanges) f = DialogResult.No;
+            else
+                if (IsPolish)
+                f = MessageBox.Show("Czy zapisać zmiany" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
+                                               MessageBoxIcon.Question);
+            else
+                    f = MessageBox.Show("Save changes" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
+                                              MessageBoxIcon.Question);
+            if (f == DialogResult.Yes)
+                if (!korekta) AB = SaveDeclaration(false);
+                else AB = zapisz_IST();
+            if ((f == DialogResult.No | f == DialogResult.Yes) & (AB))
+            {
+                nazwa_pliku = "";
+                Towary.Clear();
+                Tab.SelectedIndex = 0;
+                if (IsPolish)
+                    Tab.TabPages[1].Text = "Towary - dane źródłowe";
+                else Tab.TabPages[1].Text = "Goods - source data";
+                if (IsPolish)
+                    Tab.TabPages[2].Text = "Towary - zgłoszenie Intrastat";
+                else Tab.TabPages[2].Text = "Goods - Intrastat declaration";
+
+                bindingSource.ResetBindings(true);
+
+                gbKorekta.Visible = false;
+                rbNotatki.Visible = true;
+                lbNotatki.Visible = true;
+                KindOriginal.Enabled = true;
+                KindReplacement.Enabled = true;
+                zapiszFV.Enabled = true;
+                zapiszJako.Enabled = true;
+
+                email.Text = "";
+                ownNumberText.Text = "";
+                OfficeCode.Text = "420000";
+                KindOriginal.Checked = true;
+
+                korekta = false;
+                zerowa.Checked = false;
+                zerowa.Enabled = true;
+
+                PeriodYear.Value = 2010;
+                try
+                {
+                    PeriodYear.Value = DateTime.Now.Year;
+                }
+                catch (Exception)
+                {
+                }
+                PeriodMonth.Minimum = 0;
+                PeriodMonth.Value = 0;
+                DeclarationNumber.Text = "";
+                DeclarationVersion.Text = "";
+                Miejscowosc.Text = "";
+                Data.Text = "";
+                ContactName.Text = "";
+                ContactPhone.Text = "";
+                ContactFax.Text = "";
+                ContactEmail.Text = "";
+                ContactRegistrationNumber.Text = "";
+                wczytaj_ustawienia();
+                aktualizujNrWlasny();
+                HasChanges = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,750 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace istat
+{
+    public partial class DeklF : Form
+    {
+        private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            pierwsza_str = true;
+            int y = 50;
+            int x = 40;
+            Graphics g = e.Graphics;
+
+            // drukujemy naglowek
+            Font fnt1 = new Font("Arial", 6, FontStyle.Italic);
+            Font fnt1b = new Font("Arial", 6, FontStyle.Bold);
+            Font fnt2 = new Font("Arial", 8);
+            Font fnt2b = new Font("Arial", 8, FontStyle.Bold);
+            Font fnt3 = new Font("Arial", 6);
+            Font fnt4 = new Font("Arial", 14);
+            Font fnt5 = new Font("Arial", 12);
+            Font fnt6 = new Font("Arial", 10);
+            Font fnt7 = new Font("Arial", 14, FontStyle.Bold);
+            Pen blackPen = new Pen(Brushes.Black);
+                blackPen.Width = 2;
+            Pen grayPen = new Pen(Brushes.Black);
+                grayPen.Width = 1;
+
+            g.DrawString("RZECZPOSPOLITA POLSKA", fnt3, Brushes.Black, (float)x,(float)y);
+            g.DrawString("DEKLARACJA INTRASTAT", fnt2b, Brushes.Black, (float)x, (float)(y + 15));
+            if (typDekl_P.Checked) g.DrawString("PRZYWÓZ", fnt7, Brushes.Black, (float)(x + 20), (float)(y + 30));
+            if (typDekl_W.Checked) g.DrawString("WYWÓZ", fnt7, Brushes.Black, (float)(x + 20), (float)(y + 30));
+
+
+        // Okres sprawozdawczy
+            g.DrawRectangle(blackPen, x + 180, y, 180, 115);
+            g.DrawString("1. Okres sprawozdawczy", fnt1, Brushes.Black, (float)(x + 185), (float)(y + 1));
+            g.DrawString("Miesiąc", fnt3, Brushes.Black, (float)(x + 190), (float)(y + 20));
+            g.DrawRectangle(grayPen, x + 190, y + 35, 42, 25);
+            string ms = PeriodMonth.Value.ToString();
+            if (ms.Length == 1) ms = "0" + ms;
+            g.DrawString(ms, fnt5, Brushes.Black, (float)(x + 190), (float)(y + 20 + 17));
+
+
+            g.DrawString("Nr zgłoszenia w okresie spr.", fnt3, Brushes.Black, (float)(x + 245), (float)(y + 20));
+            g.DrawRectangle(grayPen, x + 245, y + 35, 100, 25);
+            g.DrawString(DeclarationNumber.Text, fnt5, Brushes.Black, (float)(x + 245), (float)(y + 20 + 17));
+
+            g.DrawString("Rok", fnt3, Brushes.Black, (float)(x + 190), (float)(y + 66));
+            g.DrawRectangle(grayPen, x + 190, y + 80, 42, 25);
+            g.DrawString(PeriodYear.Text.Substring(2), fnt5, Brushes.Black, (float)(x + 190), (float)(y + 66 + 17));
+            g.DrawString("Nr wersji zgłoszenia", fnt3, Brushes.Black, (float)(x + 245), (float)(y + 66));
+            g.DrawRectangle(grayPen, x + 245, y + 80, 100, 25);
+            g.DrawString(DeclarationVersion.Text, fnt5, Brushes.Black, (float)(x + 245), (float)(y + 66 + 17));
+
+        // Rodzaj
+            g.DrawRectangle(blackPen, x + 370, y, 175, 115);
+            g.DrawString("2. Rodzaj deklaracji", fnt1, Brushes.Black, (float)(x + 375), (float)(y + 1));
+            g.DrawRectangle(blackPen, x + 520, y + 30, 25,25);
+            g.DrawString("Zgłoszenie INTRASTAT", fnt1, Brushes.Black, (float)(x + 375), (float)(y + 40));
+            g.DrawRectangle(blackPen, x + 520, y + 55,25,25);
+            g.DrawString("Zamiana zgłoszenia INTRASTAT", fnt1, Brushes.Black, (float)(x + 375), (float)(y + 65));
+            g.DrawRectangle(blackPen, x + 520, y + 80, 25, 25);
+            g.DrawString("Korekta zgłoszenia INTRASTAT", fnt1, Brushes.Black, (float)(x + 375), (float)(y + 90));
+            if ((pierwsza_str) || (korekta))
+            {
+                if (KindOriginal.Checked)
+                {
+                    g.DrawLine(blackPen, x + 520 + 7, y + 30+7, x + 520 + 7 + 11, y + 30 + 7+ 11);
+                    g.DrawLine(blackPen, x + 520 + 7, y + 30 + 7 + 11, x + 520 + 7 + 11, y + 30+7);
+                }
+                if (KindReplacement.Checked)
+                {
+                    g.DrawLine(blackPen, x + 520 + 7, y + 30 + 25 + 7, x + 520 + 7 + 11, y + 30 + 7 + 25 + 11);
+                    g.DrawLine(blackPen, x + 520 + 7, y + 30 + 7 + 25 + 11, x + 520 + 7 + 11, y + 30 + 7 + 25);
+                }
+                if (KindCorrection.Checked)
+                {
+                    g.DrawLine(blackPen, x + 520 + 7, y + 30 + 50 + 7, x + 520 + 7 + 11, y + 30 + 7 + 50 + 11);
+                    g.DrawLine(blackPen, x + 520 + 7, y + 30 + 7 + 50 + 11, x + 520 + 7 + 11, y + 30 + 7 + 50);
+                }
+            }
+
+        // Miejsce na adnotacje urzędowe
+            g.DrawString("Miejsce na adnotacje urzędowe", fnt1, Brushes.Black, (float)(x + 560), (float)(y + 1));
+            g.DrawRectangle(blackPen, x + 555, y + 50, 165, 65);
+        // Kod izby celnej, do kt. adresowana
+            g.DrawString("3. Kod izby celnej, do której adresowana", fnt1, Brushes.Black, (float)(x + 560), (float)(y + 51));
+ g.DrawString("jest deklaracja INTRASTAT", fnt1, Brushes.Black, (float)(x + 560), (float)(y + 51+15));
+            g.DrawRectangle(grayPen, x+555,y+80,165,25);
+            string ics=OfficeCode.Text+"      ";
+            if (pierwsza_str) g.DrawString(ics.Substring(0,6), fnt5, Brushes.Black, (float)(x + 560), (float)(y + 51 + 15 + 17));
+
+        // Odbiorca/nadwaca
+
+            g.DrawRectangle(blackPen, x, y + 120, 360, 120);
+            if (typDekl_P.Checked) g.DrawString("4. Odbiorca", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 121));
+            if (typDekl_W.Checked) g.DrawString("4. Nadawca", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 121));
+
+            string dane = SenderName.Text + "                                                                                                                                                                                                                                                               ";
+
+            if (SenderName.Text.Length > 66)
+            {
+                g.DrawString(dane.Substring(0, 45), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121+10));
+                g.DrawString(dane.Substring(45, 45), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+8));
+                g.DrawString(dane.Substring(90, 45), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+16));
+                g.DrawString(dane.Substring(135, 45), fnt3, Brushes.Black, (float)(x + 5),(float)(y + 121 + 10+24));
+                g.DrawString(SenderStreet.Text, fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+32));
+                g.DrawString(SenderPostalCode.Text, fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+40));
+                g.DrawString(SenderCity.Text, fnt3, Brushes.Black, (float)(x + 5+52), (float)(y + 121 + 10 + 40));
+            }
+            else
+            {
+                g.DrawString(dane.Substring(0, 33), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10));
+                g.DrawString(dane.Substring(33, 66), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10 + 12));
+                g.DrawString(SenderStreet.Text, fnt6, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10 + 24));
+                g.DrawString(SenderPostalCode.Text, fnt2, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10 + 39));
+                g.DrawString(SenderCity.Text, fnt2, Brushes.Black, (float)(x + 5 + 60), (float)(y + 121 + 10 + 39));
+            }
+
+            g.DrawString("NIP", fnt3, Brushes.Black, (float)(x + 5), (float)(y + 171 + 15 + 7));
+            g.DrawRectangle(grayPen, x + 40, y + 170 + 15, 280, 25);
+            g.DrawString("PL"+SenderTaxId.Text, fnt5, Brushes.Black, (float)(x + 5 + 40), (float)(y + 171 + 15 + 2));
+
+            g.DrawString("REGON", fnt3, Brushes.Black, (float)(x + 5), (float)(y + 171 + 45 + 7));
+            g.DrawRectangle(grayPen, x + 40, y + 170 + 45, 320, 25);
+            g.DrawString(SenderRegon.Text, fnt5, Brushes.Black, (float)(x + 5 + 40), (float)(y + 171 + 45 + 2));
+
+        // Przedstawiciel
+            g.DrawRectangle(blackPen, x + 360, y + 120, 360, 120);
+            g.DrawString("5. Przedstawiciel", fnt1, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121));
+            string dane2;
+            if (pierwsza_str)
+            {
+                dane2 = ReceiverName.Text + "                                                                                                                                                                                                                                                               ";
+
+                if (ReceiverName.Text.Length > 66)
+                {
+                    g.DrawString(dane2.Substring(0, 45), fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10));
+                    g.DrawString(dane2.Substring(45, 45), fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 8));
+                    g.DrawString(dane2.Substring(90, 45), fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 16));
+                    g.DrawString(dane2.Substring(135, 45), fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 24));
+                    g.DrawString(ReceiverStreet.Text, fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 32));
+                    g.DrawString(ReceiverPostalCode.Text, fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 40));
+                    g.DrawString(ReceiverCity.Text, fnt3, Brushes.Black, (float)(x + 5 + 360 + 52), (float)(y + 121 + 10 + 40));
+                }
+                else
+                {
+                    g.DrawString(dane2.Substring(0, 33), fnt6, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10));
+                    g.DrawString(dane2.Substring(33, 66), fnt6, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 12));
+                    g.DrawString(ReceiverStreet.Text, fnt6, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 24));
+                    g.DrawString(ReceiverPostalCode.Text, fnt2, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 39));
+                    g.DrawString(ReceiverCity.Text, fnt2, Brushes.Black, (float)(x + 5 + 360 + 60), (float)(y + 121 + 10 + 39));
+                }
+
+            }
+            g.DrawString("NIP", fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 171 + 15));
+            g.DrawRectangle(grayPen, x + 40 + 360, y + 170 + 15, 250, 25);
+            if (pierwsza_str) g.DrawString(ReceiverTaxId.Text, fnt5, Brushes.Black, (float)(360+x + 5 + 40), (float)(y + 171 + 15 + 2));
+
+            g.DrawString("REGON", fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 171 + 45 + 7));
+            g.DrawRectangle(grayPen, x + 40 + 360, y + 170 + 45, 320, 25);
+            if (pierwsza_str) g.DrawString(ReceiverRegon.Text, fnt5, Brushes.Black, (float)(360+x + 5 + 40), (float)(y + 171 + 45 + 2));
+
+        // Wartości
+            g.DrawRectangle(blackPen, x, y + 120 + 125, 720, 40);
+            g.DrawString("6. Łączna wartość fakturowa w PLN", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 129));
+            g.DrawRectangle(grayPen, x, y + 120 + 140, 260, 25);
+            if (pierwsza_str)
+            {
+                if (!korekta) g.DrawString(totalAmountBox.Text, fnt5, Brushes.Black, (float)(x + 5), (float)(y + 120 + 129 + 15));
+            }
+            g.DrawString("7. Łączna wartość statystyczna w PLN", fnt1, Brushes.Black, (float)(x + 5 + 300), (float)(y + 120 + 129));
+            g.DrawRectangle(grayPen, x + 300, y + 120 + 140, 260, 25);
+            if (pierwsza_str)
+            {
+                if (!korekta) g.DrawString(totalSurchargeBox.Text, fnt5, Brushes.Black, (float)(x + 5 + 300), (float)(y + 120 + 129 + 15));
+            }
+            g.DrawString("8. Łączna liczba pozycji", fnt1, Brushes.Black, (float)(x + 5 + 600), (float)(y + 120 + 129));
+            g.DrawRectangle(grayPen, x + 600, y + 120 + 140, 120, 25);
+            if (pierwsza_str)
+            {
+                if (!korekta) g.DrawString(lineCountBox.Text, fnt5, Brushes.Black, (float)(x + 5 + 600), (float)(y + 120 + 129 + 15));
+            }
+            // ----------- POZYCJA --------
+            g.DrawRectangle(blackPen, x, y + 120 + 170, 720, 160);
+            g.DrawString("10. Opis towaru", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171));
+        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].nowa))
+            {
+                printPosition++;
+                if (printPosition >= Goods.Count) break;
+            }
+            if (printPosition < Goods.Count)
+            {
+
+                g.DrawString((printPosition + 1).ToString(), fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15));
+
+                if (!Goods[printPosition].anulowanie)
+                {
+                    dane = Goods[printPosition].p10 + "                                                                                                                                                                                                                                                                                                            ";
+                    if (Goods[printPosition].p10.Length > 162)
+                    {
+                        g.DrawString(dane.Substring(0, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 10));
+                        g.DrawString(dane.Substring(30, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 20));
+                        g.DrawString(dane.Substring(60, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 30));
+                        g.DrawString(dane.Substring(90, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 40));
+                        g.DrawString(dane.Substring(120, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 50));
+                        g.DrawString(dane.Substring(150, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 60));
+                        g.DrawString(dane.Substring(180, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 70));
+                        g.DrawString(dane.Substring(210, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 80));
+                        g.DrawString(dane.Substring(240, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 90));
+                    }
+                    else
+                    {
+                        g.DrawString(dane.Substring(0, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 14));
+                        g.DrawString(dane.Substring(18, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 28));
+                        g.DrawString(dane.Substring(36, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 42));
+                        g.DrawString(dane.Substring(54, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 56));
+                        g.DrawString(dane.Substring(72, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 70));
+                        g.DrawString(dane.Substring(90, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 84));
+                        g.DrawString(dane.Substring(108, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 98));
+                        g.DrawString(dane.Substring(126, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 112));
+                        g.DrawString(dane.Substring(144, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 126));
+                    }
+
+                    g.DrawString(Goods[printPosition].p11, fnt5, Brushes.Black, (float)(x + 250 + 100), (float)(y + 120 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p12, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p13, fnt5, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p14, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].p15, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 174 + 15 + 40));
+                    if (typDekl_P.Checked |
+                        (PeriodYear.Value > 2021) ||
+                        ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6)))
+                        g.DrawString(Goods[printPosition].p16, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                            (float)(y + 120 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].p17, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 80));
+                    if (Goods[printPosition].p18 != "0") g.DrawString(Goods[printPosition].p18, fnt5, Brushes.Black,
+                        (float)(x + 250 + 230), (float)(y + 120 + 174 + 15 + 80)); else g.DrawString("-", fnt5, Brushes.Black,
+                        (float)(x + 250 + 230), (float)(y + 120 + 174 + 15 + 80));
+                    g.DrawString(Goods[printPosition].p19, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 120));
+                    g.DrawString(Goods[printPosition].p20, fnt5, Brushes.Black, (float)(x + 250 + 170), (float)(y + 120 + 174 + 15 + 120));
+                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].p22, fnt6, Brushes.Black, (float)(x + 250 + 340),
+                        (float)(y + 120 + 174 + 15 + 120));
+                }
+            }
+
+            // lewy pion-- przerwa --
+            g.DrawRectangle(blackPen, x, y + 120+170, 250, 160);
+            g.DrawString("9. Nr pozycji", fnt1, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120+170+4));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 170 + 15, 80, 25);
+            // --- poziomy duzy --- przerwa --
+            g.DrawRectangle(blackPen, x + 250, y + 120 + 155+15, 80, 40);
+            if (typDekl_P.Checked) g.DrawString("11. Kod kraju wysyłki", fnt1, Brushes.Black, (float) (x + 250 + 100),
+                (float) (y + 120 + 174));
+            if (typDekl_W.Checked) g.DrawString("11. Kod kraju przeznaczenia", fnt1, Brushes.Black,
+                (float) (x + 250 + 100), (float) (y + 294));
+            g.DrawRectangle(grayPen, x + 250+100, y + 120 + 170 + 15, 80, 25);
+            g.DrawString("12. Kod warunków dostawy", fnt1, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 174));
+            g.DrawRectangle(grayPen, x + 380+100, y + 120 + 170 + 15, 105, 25);
+            g.DrawString("13. Kod rodzaju transakcji", fnt1, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 174));
+            g.DrawRectangle(grayPen, x + 500+100, y + 120 + 170 + 15, 80, 25);
+            g.DrawString("14. Kod towaru", fnt1, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 170+15+40, 200, 25);
+            g.DrawString("15. Kod rodzaju transportu", fnt1, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 380+100, y + 120 + 170 + 15 + 40, 30, 25);
+            g.DrawString("16. Kod kraju pochodzenia", fnt1, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 500 + 100, y + 120 + 170 + 15 + 40, 80, 25);
+            // przekreślenie kodu kraju pochodzenia
+            if (!(typDekl_P.Checked |
+                    (PeriodYear.Value > 2021)||
+                    ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6))) )
+            {
+                g.DrawLine(grayPen, x + 500 + 100, y + 120 + 170 + 15 + 40, x + 500 + 100 + 40, y +  120+170+15 + 40+25);
+                g.DrawLine(grayPen, x + 500 + 100, y + 120 + 170 + 15 + 40 + 25, x + 500 + 100 + 40, y + 120 + 170 + 15 + 40);
+                g.DrawLine(grayPen, x + 500 + 100 + 40, y + 120 + 170 + 15 + 40, x + 500 + 100 + 80, y + 120 + 170 + 15 + 40 + 25);
+                g.DrawLine(grayPen, x + 500 + 100 + 40, y + 120 + 170 + 15 + 40 + 25, x + 500 + 100 + 80, y + 120 + 170 + 15 + 40);
+
+            }
+            g.DrawString("17. Masa netto (w kg)", fnt1, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 80));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 170+15+80, 180, 25);
+            g.DrawString("18. Ilość w uzupełniającej jednostce miary", fnt1, Brushes.Black, (float)(x + 250 + 230), (float)(y + 120 + 174 + 80));
+            g.DrawRectangle(grayPen, x + 480, y + 120 + 170+15+80, 240, 25);
+            g.DrawString("19. Wartość fakturowa w PLN", fnt1, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 120));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 170+15+120, 150, 25);
+            g.DrawString("20. Wartość statystyczna w PLN", fnt1, Brushes.Black, (float)(x + 250 + 170), (float)(y + 120 + 174 + 120));
+            g.DrawRectangle(grayPen, x + 420, y + 120 + 170+15+120, 150, 25);
+            if (typDekl_W.Checked)
+            {
+                g.DrawString("22. Nr VAT kontrahenta", fnt1, Brushes.Black, (float)(x + 250 + 340), (float)(y + 120 + 174 + 120));
+                g.DrawRectangle(grayPen, x + 590, y + 120 + 170+15+120, 130, 25);
+            }
+
+
+
+            // pozycja 2
+            printPosition++;
+            g.DrawRectangle(blackPen, x, y + 120 + 165 + 155 + 10, 720, 160);
+            g.DrawString("10. Opis towaru", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 165 + 155 + 11));
+        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].nowa))
+            {
+                printPosition++;
+                if (printPosition >= Goods.Count) break;
+            }
+            if (printPosition < Goods.Count)
+            {
+
+                g.DrawString((printPosition + 1).ToString(), fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 165+155+10 + 4 + 15));
+
+                if (!Goods[printPosition].anulowanie)
+                {
+                    dane = Goods[printPosition].p10 + "                                                                                                                                                                                                                                                                                                            ";
+                    if (Goods[printPosition].p10.Length > 162)
+                    {
+                        g.DrawString(dane.Substring(0, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 10));
+                        g.DrawString(dane.Substring(30, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 20));
+                        g.DrawString(dane.Substring(60, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 30));
+                        g.DrawString(dane.Substring(90, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 40));
+                        g.DrawString(dane.Substring(120, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 50));
+                        g.DrawString(dane.Substring(150, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 60));
+                        g.DrawString(dane.Substring(180, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 70));
+                        g.DrawString(dane.Substring(210, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 80));
+                        g.DrawString(dane.Substring(240, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 90));
+                    }
+                    else
+                    {
+                        g.DrawString(dane.Substring(0, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 14));
+                        g.DrawString(dane.Substring(18, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 28));
+                        g.DrawString(dane.Substring(36, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 42));
+                        g.DrawString(dane.Substring(54, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 56));
+                        g.DrawString(dane.Substring(72, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 70));
+                        g.DrawString(dane.Substring(90, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 84));
+                        g.DrawString(dane.Substring(108, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 98));
+                        g.DrawString(dane.Substring(126, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 112));
+                        g.DrawString(dane.Substring(144, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 126));
+                    }
+
+                    g.DrawString(Goods[printPosition].p11, fnt5, Brushes.Black, (float)(x + 250 + 100),
+                        (float)(y + 120 + 155 + 10 + 165 + 4 + 15));
+                    g.DrawString(Goods[printPosition].p12, fnt5, Brushes.Black, (float)(x + 380 + 100),
+                        (float)(y + 120 + 155 + 10 + 165 + 4 + 15));
+                    g.DrawString(Goods[printPosition].p13, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                        (float)(y + 120 + 155 + 10 + 165 + 4 + 15));
+                    g.DrawString(Goods[printPosition].p14, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                        (float)(y + 120 + 165 + 155 + 10 + 4 + 15 + 40));
+                    g.DrawString(Goods[printPosition].p15, fnt5, Brushes.Black, (float)(x + 380 + 100),
+                        (float)(y + 120 + 155 + 10 + 165 + 4 + 15 + 40));
+                    if (typDekl_P.Checked |
+                        (PeriodYear.Value > 2021) ||
+                        ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6)))
+                        g.DrawString(Goods[printPosition].p16, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                            (float)(y + 120 + 155 + 10 + 165 + 4 + 15 + 40));
+                    g.DrawString(Goods[printPosition].p17, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                        (float)(y + 120 + 155 + 10 + 165 + 4 + 15 + 80));
+                    if (Goods[printPosition].p18 != "0") g.DrawString(Goods[printPosition].p18, fnt5, Brushes.Black,
+                        (float) (x + 250 + 230),
+                        (float) (y + 120 + 165 + 155 + 10 + 4 + 15 + 80)); else g.DrawString("-", fnt5, Brushes.Black,
+                        (float) (x + 250 + 230),
+                        (float) (y + 120 + 165 + 155 + 10 + 4 + 15 + 80));
+                    g.DrawString(Goods[printPosition].p19, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                        (float)(y + 120 + 155 + 10 + 165 + 4 + 15 + 120));
+                    g.DrawString(Goods[printPosition].p20, fnt5, Brushes.Black, (float)(x + 250 + 170),
+                        (float)(y + 120 + 155 + 10+165 + 4 + 15 + 120));
+                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].p22, fnt6, Brushes.Black, (float)(x + 250 + 340),
+                        (float)(y + 120 +155+10+ 165 + 4 + 15 + 120));
+                }
+            }
+            // lewy pion-- przerwa --
+            g.DrawRectangle(blackPen, x, y + 120+160 + 170, 250, 160);
+            g.DrawString("9. Nr pozycji", fnt1, Brushes.Black, (float)(x + 250 + 5),
+                (float)(y + 120+160 + 170 + 4));
+            g.DrawRectangle(grayPen, x + 250, y + 120+160 + 170 + 15, 80, 25);
+            // --- poziomy duzy --- przerwa --
+            g.DrawRectangle(blackPen, x + 250, y + 120+160 + 155 + 15, 80, 40);
+            if (typDekl_P.Checked) g.DrawString("11. Kod kraju wysyłki", fnt1, Brushes.Black, (float) (x + 250 + 100),
+                (float) (y + 120+160 + 174));
+            if (typDekl_W.Checked) g.DrawString("11. Kod kraju przeznaczenia", fnt1, Brushes.Black,
+                (float) (x + 250 + 100), (float) (y + 120+160 + 174));
+            g.DrawRectangle(grayPen, x + 250 + 100, y + 120+160 + 170 + 15, 80, 25);
+            g.DrawString("12. Kod warunków dostawy", fnt1, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120+160 + 174));
+            g.DrawRectangle(grayPen, x + 380 + 100, y + 120+160 + 170 + 15, 105, 25);
+            g.DrawString("13. Kod rodzaju transakcji", fnt1, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120+160 + 174));
+            g.DrawRectangle(grayPen, x + 500 + 100, y + 120+160 + 170 + 15, 80, 25);
+            g.DrawString("14. Kod towaru", fnt1, Brushes.Black, (float)(x + 250 + 5),
+                (float)(y + 120+160 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 250, y + 120+160 + 170 + 15 + 40, 200, 25);
+            g.DrawString("15. Kod rodzaju transportu", fnt1, Brushes.Black, (float)(x + 380 + 100),
+                (float)(y + 120+160 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 380 + 100, y + 120+160 + 170 + 15 + 40, 30, 25);
+            g.DrawString("16. Kod kraju pochodzenia", fnt1, Brushes.Black, (float)(x + 500 + 100),
+                (float)(y + 120+160 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 500 + 100, y + 120+160 + 170 + 15 + 40, 80, 25);
+            // przekreślenie kodu kraju pochodzenia
+            if (!(typDekl_P.Checked |
+                  (PeriodYear.Value > 2021) ||
+                  ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6))))
+            {
+                g.DrawLine(grayPen, x + 500 + 100, y + 120+160 + 170 + 15 + 40, x + 500 + 100 + 40,
+                    y + 120+160 + 170 + 15 + 40 + 25);
+                g.DrawLine(grayPen, x + 500 + 100, y + 120+160 + 170 + 15 + 40 + 25, x + 500 + 100 + 40,
+                    y + 120+160 + 170 + 15 + 40);
+                g.DrawLine(grayPen, x + 500 + 100 + 40, y + 120+160 + 170 + 15 + 40, x + 500 + 100 + 80,
+                    y + 120+160 + 170 + 15 + 40 + 25);
+                g.DrawLine(grayPen, x + 500 + 100 + 40, y + 120+160 + 170 + 15 + 40 + 25, x + 500 + 100 + 80,
+                    y + 120+160 + 170 + 15 + 40);
+
+            }
+            g.DrawString("17. Masa netto (w kg)", fnt1, Brushes.Black, (float)(x + 250 + 5),
+                (float)(y + 120+160 + 174 + 80));
+            g.DrawRectangle(grayPen, x + 250, y + 120+160 + 170 + 15 + 80, 180, 25);
+            g.DrawString("18. Ilość w uzupełniającej jednostce miary", fnt1, Brushes.Black, (float)(x + 250 + 230),
+                (float)(y + 120+160 + 174 + 80));
+            g.DrawRectangle(grayPen, x + 480, y + 120+160 + 170 + 15 + 80, 240, 25);
+            g.DrawString("19. Wartość fakturowa w PLN", fnt1, Brushes.Black, (float)(x + 250 + 5), 
+                (float)(y + 120 + 160 + 174 + 120));
+            g.DrawRectangle(grayPen, x + 250, y + 120+160 + 170 + 15 + 120, 150, 25);
+            g.DrawString("20. Wartość statystyczna w PLN", fnt1, Brushes.Black, 
+                (float)(x + 250 + 170), (float)(y + 120 + 160 + 174 + 120));
+            g.DrawRectangle(grayPen, x + 420, y + 120+160 + 170 + 15 + 120, 150, 25);
+            if (typDekl_W.Checked)
+            {
+                g.DrawString("22. Nr VAT kontrahenta", fnt1, Brushes.Black, 
+                    (float)(x + 250 + 340), (float)(y + 120 + 160 + 174 + 120));
+                g.DrawRectangle(grayPen, x + 590,y + 120 + 160 + 170 + 15 + 120, 130, 25);
+            }
+
+
+
+            // pozycja 3
+            printPosition++;
+            g.DrawRectangle(blackPen, x, y + 120 + 320 + 170, 720, 160);
+            g.DrawString("10. Opis towaru", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171));
+        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].nowa))
+            {
+                printPosition++;
+                if (printPosition >= Goods.Count) break;
+            }
+            if (printPosition < Goods.Count)
+            {
+
+                g.DrawString((printPosition + 1).ToString(), fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 320 + 174 + 15));
+
+                if (!Goods[printPosition].anulowanie)
+                {
+                    dane = Goods[printPosition].p10+ "                                                                                                                                                                                                                                                                                                            ";
+                    if (Goods[printPosition].p10.Length > 162)
+                    {
+                        g.DrawString(dane.Substring(0, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 10));
+                        g.DrawString(dane.Substring(30, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 20));
+                        g.DrawString(dane.Substring(60, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 30));
+                        g.DrawString(dane.Substring(90, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 40));
+                        g.DrawString(dane.Substring(120, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 50));
+                        g.DrawString(dane.Substring(150, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 60));
+                        g.DrawString(dane.Substring(180, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 70));
+                        g.DrawString(dane.Substring(210, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 80));
+                        g.DrawString(dane.Substring(240, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 90));
+                    }
+                    else
+                    {
+                        g.DrawString(dane.Substring(0, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 14));
+                        g.DrawString(dane.Substring(18, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 28));
+                        g.DrawString(dane.Substring(36, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 42));
+                        g.DrawString(dane.Substring(54, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 56));
+                        g.DrawString(dane.Substring(72, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 70));
+                        g.DrawString(dane.Substring(90, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 84));
+                        g.DrawString(dane.Substring(108, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 98));
+                        g.DrawString(dane.Substring(126, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 112));
+                        g.DrawString(dane.Substring(144, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 126));
+                    }
+
+                    g.DrawString(Goods[printPosition].p11, fnt5, Brushes.Black, (float)(x + 250 + 100),
+                        (float)(y + 120 + 320 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p12, fnt5, Brushes.Black, (float)(x + 380 + 100),
+                        (float)(y + 120 + 320 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p13, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                        (float)(y + 120 + 320 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p14, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                        (float)(y + 120 + 320 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].p15, fnt5, Brushes.Black, (float)(x + 380 + 100),
+                        (float)(y + 120 + 320 + 174 + 15 + 40));
+                    if (typDekl_P.Checked |
+                        (PeriodYear.Value > 2021) ||
+                        ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6)))
+                        g.DrawString(Goods[printPosition].p16, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                            (float)(y + 120 + 320 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].p17, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                        (float)(y + 120 + 320 + 174 + 15 + 80));
+                    if (Goods[printPosition].p18 != "0")g.DrawString(Goods[printPosition].p18, fnt5, Brushes.Black,
+                        (float) (x + 250 + 230),(float) (y + 120 + 320 + 174 + 15 + 80)); else 
+                        g.DrawString("-", fnt5, Brushes.Black,(float) (x + 250 + 230),
+                            (float) (y + 120 + 320 + 174 + 15 + 80));
+                    g.DrawString(Goods[printPosition].p19, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                        (float)(y + 120 + 320 + 174 + 15 + 120));
+                    g.DrawString(Goods[printPosition].p20, fnt5, Brushes.Black, (float)(x + 250 + 170),
+                         (float)(y + 120 + 320 + 174 + 15 + 120));
+                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].p22, fnt6, Brushes.Black, (float)(x + 250 + 340),
+                        (float)(y + 120 + 320 + 174 + 15 + 120));
+                }
+            }
+            // lewy pion-- przerwa --
+            g.DrawRectangle(blackPen, x, y + 120 + 320 + 170, 250, 160);
+            g.DrawString("9. Nr pozycji", fnt1, Brushes.Black, (float)(x + 250 + 5),
+                (float)(y + 120 + 320 + 174));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 320 + 170 + 15, 80, 25);
+            // --- poziomy duzy --- przerwa --
+            g.DrawRectangle(blackPen, x + 250, y + 120 + 320 + 155 + 15 , 80, 40);
+            if (typDekl_P.Checked) g.DrawString("11. Kod kraju wysyłki", fnt1, Brushes.Black, (float) (x + 250 + 100),
+                (float) (y + 120 + 320 + 174));
+            if (typDekl_W.Checked) g.DrawString("11. Kod kraju przeznaczenia", fnt1, Brushes.Black,
+                (float) (x + 250 + 100), (float) (y + 120 + 320 + 174));
+            g.DrawRectangle(grayPen, x + 250 + 100, y + 120 + 320 + 170 + 15, 80, 25);
+            g.DrawString("12. Kod warunków dostawy", fnt1, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 320 + 174));
+            g.DrawRectangle(grayPen, x + 380 + 100, y + 120 + 320 + 170 + 15, 105, 25);
+            g.DrawString("13. Kod rodzaju transakcji", fnt1, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 320 + 174));
+            g.DrawRectangle(grayPen, x + 500 + 100, y + 120 + 320 + 170 + 15, 80, 25);
+            g.DrawString("14. Kod towaru", fnt1, Brushes.Black, (float)(x + 250 + 5),
+                (float)(y + 120 + 320 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 320 + 170 + 15 + 40, 200, 25);
+            g.DrawString("15. Kod rodzaju transportu", fnt1, Brushes.Black, (float)(x + 380 + 100),
+                (float)(y + 120 + 320 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 380 + 100, y + 120 + 320 + 170 + 15 + 40, 30, 25);
+            g.DrawString("16. Kod kraju pochodzenia", fnt1, Brushes.Black, (float)(x + 500 + 100),
+                (float)(y + 120 + 320 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 500 + 100, y + 120 + 320 + 170 + 15 + 40, 80, 25);
+            // przekreślenie kodu kraju pochodzenia
+            if (!(typDekl_P.Checked |
+                  (PeriodYear.Value > 2021) ||
+                  ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6))))
+            {
+                g.DrawLine(grayPen, x + 500 + 100, y + 120 + 320 + 170 + 15 + 40, x + 500 + 100 + 40,
+                    y + 120 + 320 + 170 + 15 + 40 + 25);
+                g.DrawLine(grayPen, x + 500 + 100, y + 120 + 320 + 170 + 15 + 40 + 25, x + 500 + 100 + 40,
+                    y + 120 + 320 + 170 + 15 + 40);
+                g.DrawLine(grayPen, x + 500 + 100 + 40, y + 120 + 320 + 170 + 15 + 40, x + 500 + 100 + 80,
+                    y + 120 + 320 + 170 + 15 + 40 + 25);
+                g.DrawLine(grayPen, x + 500 + 100 + 40, y + 120 + 320 + 170 + 15 + 40 + 25, x + 500 + 100 + 80,
+                    y + 120 + 320 + 170 + 15 + 40);
+
+            }
+            g.DrawString("17. Masa netto (w kg)", fnt1, Brushes.Black, (float)(x + 250 + 5),
+                (float)(y + 120 + 320 + 174 + 80));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 320 + 170 + 15 + 80, 180, 25);
+            g.DrawString("18. Ilość w uzupełniającej jednostce miary", fnt1, Brushes.Black, (float)(x + 250 + 230),
+                (float)(y + 120 + 320 + 174 + 80));
+            g.DrawRectangle(grayPen, x + 480, y + 120 + 320 + 170 + 15 + 80, 240, 25);
+            g.DrawString("19. Wartość fakturowa w PLN", fnt1, Brushes.Black, (float)(x + 250 + 5), 
+                (float)(y + 120 + 320 + 174 + 120));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 320 + 170 + 15 + 120, 150, 25);
+            g.DrawString("20. Wartość statystyczna w PLN", fnt1, Brushes.Black, (float)(x + 250 + 170), 
+                (float)(y + 120 + 320 + 174 + 120));
+            g.DrawRectangle(grayPen, x + 420, y + 120 + 320 + 170 + 15 + 120, 150, 25);
+            if (typDekl_W.Checked)
+            {
+                g.DrawString("22. Nr VAT kontrahenta", fnt1, 
+                    Brushes.Black, (float)(x + 250 + 340), (float)(y + 120 + 320 + 174 + 120));
+                g.DrawRectangle(grayPen, x + 590, y + 120 + 320 + 170 + 15 + 120, 130, 25);
+            }
+
+            // pozycja 4
+            printPosition++;
+            g.DrawRectangle(blackPen, x, y + 120 + 480 + 170, 720, 160);
+            g.DrawString("10. Opis towaru", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171));
+            if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].nowa))
+                {
+                    printPosition++;
+                    if (printPosition >= Goods.Count) break;
+                }
+            if (printPosition < Goods.Count)
+            {
+
+                g.DrawString((printPosition + 1).ToString(), fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 480 + 174 + 15));
+
+                if (!Goods[printPosition].anulowanie)
+                {
+                    dane = Goods[printPosition].p10 + "                                                                                                                                                                                                                                                                                                            ";
+                    if (Goods[printPosition].p10.Length > 162)
+                    {
+                        g.DrawString(dane.Substring(0, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 10));
+                        g.DrawString(dane.Substring(30, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 20));
+                        g.DrawString(dane.Substring(60, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 30));
+                        g.DrawString(dane.Substring(90, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 40));
+                        g.DrawString(dane.Substring(120, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 50));
+                        g.DrawString(dane.Substring(150, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 60));
+                        g.DrawString(dane.Substring(180, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 70));
+                        g.DrawString(dane.Substring(210, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 80));
+                        g.DrawString(dane.Substring(240, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 90));
+                    }
+                    else
+                    {
+                        g.DrawString(dane.Substring(0, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 14));
+                        g.DrawString(dane.Substring(18, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 28));
+                        g.DrawString(dane.Substring(36, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 42));
+                        g.DrawString(dane.Substring(54, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 56));
+                        g.DrawString(dane.Substring(72, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 70));
+                        g.DrawString(dane.Substring(90, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 84));
+                        g.DrawString(dane.Substring(108, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 98));
+                        g.DrawString(dane.Substring(126, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 112));
+                        g.DrawString(dane.Substring(144, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 126));
+                    }
+
+                    g.DrawString(Goods[printPosition].p11, fnt5, Brushes.Black, (float)(x + 250 + 100), (float)(y + 120 + 480 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p12, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 480 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p13, fnt5, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 480 + 174 + 15));
+                    g.DrawString(Goods[printPosition].p14, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 480 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].p15, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 480 + 174 + 15 + 40));
+                    if  (typDekl_P.Checked |
+                        (PeriodYear.Value > 2021) ||
+                        ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6)))
+                        g.DrawString(Goods[printPosition].p16, fnt5, Brushes.Black,
+                            (float) (x + 500 + 100), (float) (y + 120 + 480 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].p17, fnt5, Brushes.Black,
+                        (float) (x + 250 + 5), (float) (y + 120 + 480 + 174 + 15 + 80));
+                    if (Goods[printPosition].p18 != "0")g.DrawString(Goods[printPosition].p18, fnt5, Brushes.Black, 
+                        (float) (x + 250 + 230), (float) (y + 120 + 480 + 174 + 15 + 80)); else g.DrawString("-", fnt5, Brushes.Black, 
+                        (float) (x + 250 + 230), (float) (y + 120 + 480 + 174 + 15 + 80));
+                    g.DrawString(Goods[printPosition].p19, fnt5, Brushes.Black, 
+                        (float) (x + 250 + 5), (float) (y + 120 + 480 + 174 + 15 + 120));
+                    g.DrawString(Goods[printPosition].p20, fnt5, Brushes.Black,
+                        (float) (x + 250 + 170), (float) (y + 120 + 480 + 174 + 15 + 120));
+                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].p22, fnt6, Brushes.Black, 
+                        (float) (x + 250 + 340), (float) (y + 120 + 480 + 174 + 15 + 120));
+                }
+            }
+            // lewy pion-- przerwa --
+            g.DrawRectangle(blackPen, x, y + 120 + 480 + 170, 250, 160);
+            g.DrawString("9. Nr pozycji", fnt1, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 480 + 174));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 480 + 170 + 15, 80, 25);
+            // --- poziomy duzy --- przerwa --
+            g.DrawRectangle(blackPen, x + 250, y + 120 + 480 + 155 + 15 , 80, 40);
+            if (typDekl_P.Checked) g.DrawString("11. Kod kraju wysyłki", fnt1, Brushes.Black, (float) (x + 250 + 100), 
+                (float) (y + 120 + 480 + 174));
+            if (typDekl_W.Checked) g.DrawString("11. Kod kraju przeznaczenia", fnt1, Brushes.Black,
+                (float) (x + 250 + 100), (float) (y + 120 + 480 + 174));
+            g.DrawRectangle(grayPen, x + 250 + 100, y + 120 + 480 + 170 + 15, 80, 25);
+            g.DrawString("12. Kod warunków dostawy", fnt1, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 480 + 174));
+            g.DrawRectangle(grayPen, x + 380 + 100, y + 120 + 480 + 170 + 15, 105, 25);
+            g.DrawString("13. Kod rodzaju transakcji", fnt1, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 480 + 174));
+            g.DrawRectangle(grayPen, x + 500 + 100, y + 120 + 480 + 170 + 15, 80, 25);
+            g.DrawString("14. Kod towaru", fnt1, Brushes.Black, (float)(x + 250 + 5),
+                (float)(y + 120 + 480 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 480 + 170 + 15 + 40, 200, 25);
+            g.DrawString("15. Kod rodzaju transportu", fnt1, Brushes.Black, (float)(x + 380 + 100),
+                (float)(y + 120 + 480 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 380 + 100, y + 120 + 480 + 170 + 15 + 40, 30, 25);
+            g.DrawString("16. Kod kraju pochodzenia", fnt1, Brushes.Black, (float)(x + 500 + 100),
+                (float)(y + 120 + 480 + 174 + 40));
+            g.DrawRectangle(grayPen, x + 500 + 100, y + 120 + 480 + 170 + 15 + 40, 80, 25);
+            // przekreślenie kodu kraju pochodzenia
+            if (!(typDekl_P.Checked |
+                  (PeriodYear.Value > 2021) ||
+                  ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6))))
+            {
+                g.DrawLine(grayPen, x + 500 + 100, y + 120 + 480 + 170 + 15 + 40, x + 500 + 100 + 40,
+                    y + 120 + 480 + 170 + 15 + 40 + 25);
+                g.DrawLine(grayPen, x + 500 + 100, y + 120 + 480 + 170 + 15 + 40 + 25, x + 500 + 100 + 40,
+                    y + 120 + 480 + 170 + 15 + 40);
+                g.DrawLine(grayPen, x + 500 + 100 + 40, y + 120 + 480 + 170 + 15 + 40, x + 500 + 100 + 80,
+                    y + 120 + 480 + 170 + 15 + 40 + 25);
+                g.DrawLine(grayPen, x + 500 + 100 + 40, y + 120 + 480 + 170 + 15 + 40 + 25, x + 500 + 100 + 80,
+                    y + 120 + 480 + 170 + 15 + 40);
+            }
+            g.DrawString("17. Masa netto (w kg)", fnt1, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 480 + 174 + 80));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 480 + 170 + 15 + 80, 180, 25);
+            g.DrawString("18. Ilość w uzupełniającej jednostce miary", fnt1, Brushes.Black, (float)(x + 250 + 230),
+                (float)(y + 120 + 480 + 174 + 80));
+            g.DrawRectangle(grayPen, x + 480, y + 120 + 480 + 170 + 15 + 80, 240, 25);
+            g.DrawString("19. Wartość fakturowa w PLN", fnt1, Brushes.Black, (float)(x + 250 + 5),
+                (float)(y + 120 + 480 + 174 + 120));
+            g.DrawRectangle(grayPen, x + 250, y + 120 + 480 + 170 + 15 + 120, 150, 25);
+            g.DrawString("20. Wartość statystyczna w PLN", fnt1,
+                Brushes.Black, (float)(x + 250 + 170), (float)(y + 120 + 480 + 174 + 120));
+            g.DrawRectangle(grayPen, x + 420, y + 120 + 480 + 170 + 15 + 120, 150, 25);
+            if (typDekl_W.Checked)
+            {
+                g.DrawString("22. Nr VAT kontrahenta", fnt1,
+                    Brushes.Black, (float)(x + 250 + 340), (float)(y + 120 + 480 + 174 + 120));
+                g.DrawRectangle(grayPen, x + 590, y + 120 + 480 + 170 + 15 + 120, 130, 25);
+            }
+            printPosition++;
+ 
+
+
+            // ------ uwagi -----
+            g.DrawRectangle(blackPen, x, y + 290 + 635 + 10, 720, 75);
+            g.DrawString("21. Wypełniający", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 290 + 635 + 1 + 10));
+            g.DrawString("Imię i nazwisko Wypełniającego:", fnt3, Brushes.Black, (float)(x + 5), (float)(y + 290 + 635 + 13 + 10));
+            g.DrawRectangle(grayPen, x, y + 290 + 635 + 10,720, 25);
+            if (pierwsza_str) g.DrawString(ContactName.Text, fnt5, Brushes.Black, (float)(x + 5 + 130),
+                (float)(y + 290 + 635 + 13 + 10)-7);
+            g.DrawString("Telefon:", fnt3, Brushes.Black, (float)(x + 5), (float)(y + 290 + 640 + 16 + 25));
+            g.DrawRectangle(grayPen, x, y + 290 + 635 + 10 + 25,200, 25);
+            string tel = ContactPhone.Text + "                                   ";
+            if (ContactPhone.Text.Length > 12)
+            {
+                if (pierwsza_str) g.DrawString(tel.Substring(0, 20), fnt3, Brushes.Black, (float)(x + 5 + 35),
+                        (float)(y + 290 + 640 + 16 + 25));
+            }
+            else
+            {
+                if (pierwsza_str) g.DrawString(tel, fnt6, Brushes.Black, (float)(x + 5 + 35),
+                        (float)(y + 290 + 640 + 16 + 21));
+            }
+            g.DrawString("Fax:", fnt3, Brushes.Black, (float)(x + 5 + 200), (float)(y + 290 + 640 + 16 + 25));
+            g.DrawRectangle(grayPen, x+200, y + 290 + 635 + 10 + 25,200, 25);
+            string faks = ContactFax.Text + "                                   ";
+            if (ContactFax.Text.Length > 12)
+            {
+                if (pierwsza_str) g.DrawString(faks.Substring(0, 20), fnt3, Brushes.Black, (float)(x + 5 + 220),
+                        (float)(y + 290 + 640 + 16 + 25));
+            }
+            else
+            {
+                if (pierwsza_str) g.DrawString(faks, fnt6, Brushes.Black, (float)(x + 5 + 220),
+                        (float)(y + 290 + 640 + 16 + 21));
+            }
+            g.DrawString("E-mail:", fnt3, Brushes.Black, (float)(x + 5), (float)(y + 290 + 640 + 16 + 50));
+            g.DrawRectangle(grayPen, x, y + 290 + 635 + 10 + 25, 400, 50);
+            if (pierwsza_str) g.DrawString(ContactEmail.Text, fnt2, Brushes.Black, (float)(x + 5 + 30), 
+                (float)(y + 290 + 640 + 16 + 48));
+            g.DrawString("Miejscowość, data, podpis", fnt3, Brushes.Black, (float)(x + 5 + 400),
+                (float)(y + 290 + 640 + 16 + 53));
+            if ((Miejscowosc.Text.Length + Data.Text.Length)>30)
+            {
+                if (pierwsza_str) g.DrawString(Miejscowosc.Text + " " + Data.Text, fnt3, Brushes.Black, (float)(x + 5 + 400),
+                    (float)(y + 290 + 640 + 16 + 53 - 30));
+            }
+            else
+            {
+                if (pierwsza_str) g.DrawString(Miejscowosc.Text + " " + Data.Text, fnt6, Brushes.Black, (float)(x + 5 + 400),
+                    (float)(y + 290 + 640 + 16 + 53 - 36));
+            }
+            g.DrawString("ist@t " + wersja, fnt3, Brushes.Black, (float)(x + 5 + 675), (float)(y + 290 + 640 + 16 + 53 + 11));
+
+
+            if (!(printPosition < Goods.Count))
+            {
+                e.HasMorePages = false;
+                printPosition = 0;
+            }
+            else
+            {
+                e.HasMorePages = true;
+                pierwsza_str = false;
+            }
+        }
+
+    }
+}
