@@ -1,4 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Xml;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -7,6 +12,194 @@ namespace istat
 {
     public partial class DeklF : Form
     {
+        public static bool IsPolish = true;
+        const string SignaturePropertiesId = "SignedProperties";
+        bool HasChanges, korekta, dekl, podpis, pierwsza_str;
+        bool lastSuccesfulValidation = true;
+        int printPosition;
+        string nazwa_pliku = "";
+        string inidir;
+        string wersja;
+        TowaryC Towary = new TowaryC();
+        TowaryC DeklTow = new TowaryC();
+        TowaryC Goods;
+        TaryfaF TF;
+        List<string> TariffLines = new List<string>();
+        Dictionary<string, string> countryDictionary = new Dictionary<string, string>();
+        Dictionary<string, string> incotermDictionary = new Dictionary<string, string>();
+        Dictionary<string, string> transactionTypeDictionary = new Dictionary<string, string>();
+        Dictionary<string, string> field15Dictionary = new Dictionary<string, string>();
+        Dictionary<string, string> originCountryDictionary = new Dictionary<string, string>();
+        Dictionary<string, string> SixDigitCodes = new Dictionary<string, string>();
+        Dictionary<string, string> SpecialCodeSet = new Dictionary<string, string>();
+        Dictionary<string, string> NoSurchargeCodes = new Dictionary<string, string>();
+        Dictionary<string, string> NoValueCodes = new Dictionary<string, string>();
+        Dictionary<string, string> NoStatisticalValueCodes = new Dictionary<string, string>();
+        Dictionary<string, string> ExceededProcedureCodes = new Dictionary<string, string>();
+
+        public DeklF()
+        {
+            InitializeComponent();
+            inidir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            wersja = Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
+            Directory.CreateDirectory(inidir + "/Deklaracje");
+            Directory.CreateDirectory(inidir + "/Roboczy");
+            TF = new TaryfaF();
+            Goods = DeklTow;
+            bindingSource.DataSource = Towary;
+            TariffLines.AddRange(File.ReadAllLines(inidir + "/taryfa.txt"));
+            wczytaj_ustawienia();
+            sl_plik2sl("011", countryDictionary);
+            sl_plik2sl("012", incotermDictionary);
+            sl_plik2sl("004_2022", transactionTypeDictionary);
+            sl_plik2sl("015", field15Dictionary);
+            sl_plik2sl("016", originCountryDictionary);
+            sl_plik2sl("063", SixDigitCodes);
+            sl_plik2sl("187", SpecialCodeSet);
+            sl_plik2sl("188", NoSurchargeCodes);
+            sl_plik2sl("189", NoValueCodes);
+            sl_plik2sl("190", NoStatisticalValueCodes);
+            sl_plik2sl("191", ExceededProcedureCodes);
+            FillComboFromDictionary(countryDictionary, DestinationCountry);
+            FillComboFromDictionary(incotermDictionary, DeliveryTerms);
+            FillComboFromDictionary(transactionTypeDictionary, TransactionType);
+            FillComboFromDictionary(field15Dictionary, TransportMode);
+            FillComboFromDictionary(originCountryDictionary, OriginCountry);
+            FillComboFromDictionary(SixDigitCodes, OfficeCode);
+            nowyToolStripMenuItem_Click(this, EventArgs.Empty);
+        }
+
+        private static string opisKodu(Dictionary<string, string> sl, string kod)
+        {
+            string opis;
+            if (sl.TryGetValue(kod, out opis))
+                return opis;
+            return kod;
+        }
+
+        private void wczytaj()
+        {
+            if (bindingSource.Count != 0 && bindingSource.Position >= 0)
+            {
+                Towar t = Towary[bindingSource.Position];
+                string jm = "";
+                string opis = "";
+                CheckCnCode(t.Column14, ref jm, ref opis);
+                GoodsDescription.Text = t.Column10;
+                DestinationCountry.Text = opisKodu(countryDictionary, t.Column11);
+                DeliveryTerms.Text = opisKodu(incotermDictionary, t.Column12);
+                TransactionType.Text = opisKodu(transactionTypeDictionary, t.Column13);
+                CommodityCode.Text = t.Column14;
+                TransportMode.Text = opisKodu(field15Dictionary, t.Column15);
+                OriginCountry.Text = opisKodu(originCountryDictionary, t.Column16);
+                NetMass.Text = t.Column17;
+                SupplementaryQuantity.Text = t.Column18;
+                InvoiceValue.Text = t.Column19;
+                StatisticalValue.Text = t.Column20;
+                secondaryCodeBox.Text = t.Column22;
+                unitLabel.Text = jm;
+                korektaCb.Checked = t.korekta;
+                anulowanieCb.Checked = t.anulowanie;
+                rbNotatki.Text = t.notatki;
+                SupplementaryQuantity.Enabled = jm != "" | t.Column14 == "";
+                StatisticalValue.Enabled = exceededMenuItem.Checked | SpecialCodeSet.ContainsKey(t.Column14) | ExceededProcedureCodes.ContainsKey(t.Column13);
+            }
+            else
+            {
+                GoodsDescription.Text = DestinationCountry.Text = DeliveryTerms.Text = TransactionType.Text = "";
+                CommodityCode.Text = TransportMode.Text = OriginCountry.Text = NetMass.Text = "";
+                SupplementaryQuantity.Text = InvoiceValue.Text = StatisticalValue.Text = secondaryCodeBox.Text = "";
+                unitLabel.Text = rbNotatki.Text = "";
+                korektaCb.Checked = anulowanieCb.Checked = false;
+            }
+            DeliveryTerms.Enabled = exceededMenuItem.Checked;
+            TransportMode.Enabled = exceededMenuItem.Checked;
+            OriginCountry.Enabled = typDekl_P.Checked | PeriodYear.Value > 2021 | (PeriodYear.Value == 2021 & PeriodMonth.Value > 6);
+            secondaryCodeBox.Enabled = !typDekl_P.Checked;
+        }
+
+        private void aktualizujNrWlasny()
+        {
+            if (wlasnyA.Checked)
+            {
+                string miesiac = "0" + PeriodMonth.Value.ToString();
+                string typ = typDekl_P.Checked ? "P" : typDekl_W.Checked ? "W" : "";
+                ownNumberText.Text = nrWlasny1.Text + miesiac.Substring(miesiac.Length - 2, 2) + typ + DeclarationNumber.Text + DeclarationVersion.Text;
+            }
+        }
+
+        private void wczytaj_ustawienia()
+        {
+            XmlDocument ustawienia = new XmlDocument();
+            ustawienia.XmlResolver = null;
+            try
+            {
+                ustawienia.Load(inidir + "/ustawienia.xml");
+                XmlElement u = ustawienia.DocumentElement;
+                IsPolish = u.GetAttribute("Jezyk") != "ENG";
+                email.Text = u.GetAttribute("Email");
+                XmlNode d = u.ChildNodes[0];
+                XmlNode podmiot = d.ChildNodes[0];
+                XmlNode zglaszajacy = d.ChildNodes[1];
+                XmlNode wypelniajacy = d.ChildNodes[d.ChildNodes.Count - 1];
+                Miejscowosc.Text = d.Attributes["Miejscowosc"].Value;
+                SenderName.Text = podmiot.Attributes["Nazwa"].Value;
+                SenderStreet.Text = podmiot.Attributes["UlicaNumer"].Value;
+                SenderPostalCode.Text = podmiot.Attributes["KodPocztowy"].Value;
+                SenderCity.Text = podmiot.Attributes["Miejscowosc"].Value;
+                SenderTaxId.Text = podmiot.Attributes["Nip"].Value;
+                SenderRegon.Text = podmiot.Attributes["Regon"].Value;
+                regonZ.Checked = SenderRegon.Text == "";
+                ReceiverName.Text = zglaszajacy.Attributes["Nazwa"].Value;
+                ReceiverStreet.Text = zglaszajacy.Attributes["UlicaNumer"].Value;
+                ReceiverPostalCode.Text = zglaszajacy.Attributes["KodPocztowy"].Value;
+                ReceiverCity.Text = zglaszajacy.Attributes["Miejscowosc"].Value;
+                ReceiverTaxId.Text = zglaszajacy.Attributes["Nip"].Value;
+                ReceiverRegon.Text = zglaszajacy.Attributes["Regon"].Value;
+                regonP.Checked = ReceiverRegon.Text == "";
+                ContactName.Text = wypelniajacy.Attributes["NazwiskoImie"].Value;
+                ContactPhone.Text = wypelniajacy.Attributes["Telefon"].Value;
+                ContactFax.Text = wypelniajacy.Attributes["Faks"].Value;
+                ContactEmail.Text = wypelniajacy.Attributes["Email"].Value;
+                ContactRegistrationNumber.Text = wypelniajacy.Attributes["NrWpisu"].Value;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private bool isEmail2(string adres)
+        {
+            return Regex.IsMatch(adres, @"^[\w.+-]+@[\w-]+(\.[\w-]+)+$");
+        }
+
+        private bool jest_numerem(string s)
+        {
+            return Regex.IsMatch(s, "^[0-9]+$");
+        }
+
+        private static bool sumaKontrolna(string numer, int[] wagi)
+        {
+            if (numer.Length != wagi.Length + 1 || !Regex.IsMatch(numer, "^[0-9]+$"))
+                return false;
+            int suma = 0;
+            for (int i = 0; i < wagi.Length; i++)
+                suma += (numer[i] - '0') * wagi[i];
+            return suma % 11 % 10 == numer[wagi.Length] - '0' && (wagi.Length != 9 || suma % 11 != 10);
+        }
+
+        private bool CheckNip(string nip)
+        {
+            return sumaKontrolna(nip, new int[] { 6, 5, 7, 2, 3, 4, 5, 6, 7 });
+        }
+
+        private bool CheckRegon(string regon)
+        {
+            if (regon.Length == 9)
+                return sumaKontrolna(regon, new int[] { 8, 9, 2, 3, 4, 5, 6, 7 });
+            return sumaKontrolna(regon, new int[] { 2, 4, 8, 5, 0, 9, 7, 3, 6, 1, 2, 4, 8 });
+        }
+
         private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
             pierwsza_str = true;
@@ -188,7 +381,7 @@ namespace istat
             // ----------- POZYCJA --------
             g.DrawRectangle(blackPen, x, y + 120 + 170, 720, 160);
             g.DrawString("10. Opis towaru", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171));
-        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].nowa))
+        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].IsNew))
             {
                 printPosition++;
                 if (printPosition >= Goods.Count) break;
@@ -200,8 +393,8 @@ namespace istat
 
                 if (!Goods[printPosition].anulowanie)
                 {
-                    dane = Goods[printPosition].p10 + "                                                                                                                                                                                                                                                                                                            ";
-                    if (Goods[printPosition].p10.Length > 162)
+                    dane = Goods[printPosition].Column10 + "                                                                                                                                                                                                                                                                                                            ";
+                    if (Goods[printPosition].Column10.Length > 162)
                     {
                         g.DrawString(dane.Substring(0, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 10));
                         g.DrawString(dane.Substring(30, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 20));
@@ -226,23 +419,23 @@ namespace istat
                         g.DrawString(dane.Substring(144, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 171 + 126));
                     }
 
-                    g.DrawString(Goods[printPosition].p11, fnt5, Brushes.Black, (float)(x + 250 + 100), (float)(y + 120 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p12, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p13, fnt5, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p14, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 40));
-                    g.DrawString(Goods[printPosition].p15, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].Column11, fnt5, Brushes.Black, (float)(x + 250 + 100), (float)(y + 120 + 174 + 15));
+                    g.DrawString(Goods[printPosition].Column12, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 174 + 15));
+                    g.DrawString(Goods[printPosition].Column13, fnt5, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 174 + 15));
+                    g.DrawString(Goods[printPosition].Column14, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].Column15, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 174 + 15 + 40));
                     if (typDekl_P.Checked |
                         (PeriodYear.Value > 2021) ||
                         ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6)))
-                        g.DrawString(Goods[printPosition].p16, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                        g.DrawString(Goods[printPosition].Column16, fnt5, Brushes.Black, (float)(x + 500 + 100),
                             (float)(y + 120 + 174 + 15 + 40));
-                    g.DrawString(Goods[printPosition].p17, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 80));
-                    if (Goods[printPosition].p18 != "0") g.DrawString(Goods[printPosition].p18, fnt5, Brushes.Black,
+                    g.DrawString(Goods[printPosition].Column17, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 80));
+                    if (Goods[printPosition].Column18 != "0") g.DrawString(Goods[printPosition].Column18, fnt5, Brushes.Black,
                         (float)(x + 250 + 230), (float)(y + 120 + 174 + 15 + 80)); else g.DrawString("-", fnt5, Brushes.Black,
                         (float)(x + 250 + 230), (float)(y + 120 + 174 + 15 + 80));
-                    g.DrawString(Goods[printPosition].p19, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 120));
-                    g.DrawString(Goods[printPosition].p20, fnt5, Brushes.Black, (float)(x + 250 + 170), (float)(y + 120 + 174 + 15 + 120));
-                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].p22, fnt6, Brushes.Black, (float)(x + 250 + 340),
+                    g.DrawString(Goods[printPosition].Column19, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 174 + 15 + 120));
+                    g.DrawString(Goods[printPosition].Column20, fnt5, Brushes.Black, (float)(x + 250 + 170), (float)(y + 120 + 174 + 15 + 120));
+                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].Column22, fnt6, Brushes.Black, (float)(x + 250 + 340),
                         (float)(y + 120 + 174 + 15 + 120));
                 }
             }
@@ -299,7 +492,7 @@ namespace istat
             printPosition++;
             g.DrawRectangle(blackPen, x, y + 120 + 165 + 155 + 10, 720, 160);
             g.DrawString("10. Opis towaru", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 165 + 155 + 11));
-        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].nowa))
+        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].IsNew))
             {
                 printPosition++;
                 if (printPosition >= Goods.Count) break;
@@ -311,8 +504,8 @@ namespace istat
 
                 if (!Goods[printPosition].anulowanie)
                 {
-                    dane = Goods[printPosition].p10 + "                                                                                                                                                                                                                                                                                                            ";
-                    if (Goods[printPosition].p10.Length > 162)
+                    dane = Goods[printPosition].Column10 + "                                                                                                                                                                                                                                                                                                            ";
+                    if (Goods[printPosition].Column10.Length > 162)
                     {
                         g.DrawString(dane.Substring(0, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 10));
                         g.DrawString(dane.Substring(30, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 20));
@@ -337,33 +530,33 @@ namespace istat
                         g.DrawString(dane.Substring(144, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120+155 + 165 + 11 + 126));
                     }
 
-                    g.DrawString(Goods[printPosition].p11, fnt5, Brushes.Black, (float)(x + 250 + 100),
+                    g.DrawString(Goods[printPosition].Column11, fnt5, Brushes.Black, (float)(x + 250 + 100),
                         (float)(y + 120 + 155 + 10 + 165 + 4 + 15));
-                    g.DrawString(Goods[printPosition].p12, fnt5, Brushes.Black, (float)(x + 380 + 100),
+                    g.DrawString(Goods[printPosition].Column12, fnt5, Brushes.Black, (float)(x + 380 + 100),
                         (float)(y + 120 + 155 + 10 + 165 + 4 + 15));
-                    g.DrawString(Goods[printPosition].p13, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                    g.DrawString(Goods[printPosition].Column13, fnt5, Brushes.Black, (float)(x + 500 + 100),
                         (float)(y + 120 + 155 + 10 + 165 + 4 + 15));
-                    g.DrawString(Goods[printPosition].p14, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                    g.DrawString(Goods[printPosition].Column14, fnt5, Brushes.Black, (float)(x + 250 + 5),
                         (float)(y + 120 + 165 + 155 + 10 + 4 + 15 + 40));
-                    g.DrawString(Goods[printPosition].p15, fnt5, Brushes.Black, (float)(x + 380 + 100),
+                    g.DrawString(Goods[printPosition].Column15, fnt5, Brushes.Black, (float)(x + 380 + 100),
                         (float)(y + 120 + 155 + 10 + 165 + 4 + 15 + 40));
                     if (typDekl_P.Checked |
                         (PeriodYear.Value > 2021) ||
                         ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6)))
-                        g.DrawString(Goods[printPosition].p16, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                        g.DrawString(Goods[printPosition].Column16, fnt5, Brushes.Black, (float)(x + 500 + 100),
                             (float)(y + 120 + 155 + 10 + 165 + 4 + 15 + 40));
-                    g.DrawString(Goods[printPosition].p17, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                    g.DrawString(Goods[printPosition].Column17, fnt5, Brushes.Black, (float)(x + 250 + 5),
                         (float)(y + 120 + 155 + 10 + 165 + 4 + 15 + 80));
-                    if (Goods[printPosition].p18 != "0") g.DrawString(Goods[printPosition].p18, fnt5, Brushes.Black,
+                    if (Goods[printPosition].Column18 != "0") g.DrawString(Goods[printPosition].Column18, fnt5, Brushes.Black,
                         (float) (x + 250 + 230),
                         (float) (y + 120 + 165 + 155 + 10 + 4 + 15 + 80)); else g.DrawString("-", fnt5, Brushes.Black,
                         (float) (x + 250 + 230),
                         (float) (y + 120 + 165 + 155 + 10 + 4 + 15 + 80));
-                    g.DrawString(Goods[printPosition].p19, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                    g.DrawString(Goods[printPosition].Column19, fnt5, Brushes.Black, (float)(x + 250 + 5),
                         (float)(y + 120 + 155 + 10 + 165 + 4 + 15 + 120));
-                    g.DrawString(Goods[printPosition].p20, fnt5, Brushes.Black, (float)(x + 250 + 170),
+                    g.DrawString(Goods[printPosition].Column20, fnt5, Brushes.Black, (float)(x + 250 + 170),
                         (float)(y + 120 + 155 + 10+165 + 4 + 15 + 120));
-                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].p22, fnt6, Brushes.Black, (float)(x + 250 + 340),
+                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].Column22, fnt6, Brushes.Black, (float)(x + 250 + 340),
                         (float)(y + 120 +155+10+ 165 + 4 + 15 + 120));
                 }
             }
@@ -432,7 +625,7 @@ namespace istat
             printPosition++;
             g.DrawRectangle(blackPen, x, y + 120 + 320 + 170, 720, 160);
             g.DrawString("10. Opis towaru", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171));
-        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].nowa))
+        if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].IsNew))
             {
                 printPosition++;
                 if (printPosition >= Goods.Count) break;
@@ -444,8 +637,8 @@ namespace istat
 
                 if (!Goods[printPosition].anulowanie)
                 {
-                    dane = Goods[printPosition].p10+ "                                                                                                                                                                                                                                                                                                            ";
-                    if (Goods[printPosition].p10.Length > 162)
+                    dane = Goods[printPosition].Column10+ "                                                                                                                                                                                                                                                                                                            ";
+                    if (Goods[printPosition].Column10.Length > 162)
                     {
                         g.DrawString(dane.Substring(0, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 10));
                         g.DrawString(dane.Substring(30, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 20));
@@ -470,32 +663,32 @@ namespace istat
                         g.DrawString(dane.Substring(144, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 320 + 171 + 126));
                     }
 
-                    g.DrawString(Goods[printPosition].p11, fnt5, Brushes.Black, (float)(x + 250 + 100),
+                    g.DrawString(Goods[printPosition].Column11, fnt5, Brushes.Black, (float)(x + 250 + 100),
                         (float)(y + 120 + 320 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p12, fnt5, Brushes.Black, (float)(x + 380 + 100),
+                    g.DrawString(Goods[printPosition].Column12, fnt5, Brushes.Black, (float)(x + 380 + 100),
                         (float)(y + 120 + 320 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p13, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                    g.DrawString(Goods[printPosition].Column13, fnt5, Brushes.Black, (float)(x + 500 + 100),
                         (float)(y + 120 + 320 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p14, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                    g.DrawString(Goods[printPosition].Column14, fnt5, Brushes.Black, (float)(x + 250 + 5),
                         (float)(y + 120 + 320 + 174 + 15 + 40));
-                    g.DrawString(Goods[printPosition].p15, fnt5, Brushes.Black, (float)(x + 380 + 100),
+                    g.DrawString(Goods[printPosition].Column15, fnt5, Brushes.Black, (float)(x + 380 + 100),
                         (float)(y + 120 + 320 + 174 + 15 + 40));
                     if (typDekl_P.Checked |
                         (PeriodYear.Value > 2021) ||
                         ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6)))
-                        g.DrawString(Goods[printPosition].p16, fnt5, Brushes.Black, (float)(x + 500 + 100),
+                        g.DrawString(Goods[printPosition].Column16, fnt5, Brushes.Black, (float)(x + 500 + 100),
                             (float)(y + 120 + 320 + 174 + 15 + 40));
-                    g.DrawString(Goods[printPosition].p17, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                    g.DrawString(Goods[printPosition].Column17, fnt5, Brushes.Black, (float)(x + 250 + 5),
                         (float)(y + 120 + 320 + 174 + 15 + 80));
-                    if (Goods[printPosition].p18 != "0")g.DrawString(Goods[printPosition].p18, fnt5, Brushes.Black,
+                    if (Goods[printPosition].Column18 != "0")g.DrawString(Goods[printPosition].Column18, fnt5, Brushes.Black,
                         (float) (x + 250 + 230),(float) (y + 120 + 320 + 174 + 15 + 80)); else 
                         g.DrawString("-", fnt5, Brushes.Black,(float) (x + 250 + 230),
                             (float) (y + 120 + 320 + 174 + 15 + 80));
-                    g.DrawString(Goods[printPosition].p19, fnt5, Brushes.Black, (float)(x + 250 + 5),
+                    g.DrawString(Goods[printPosition].Column19, fnt5, Brushes.Black, (float)(x + 250 + 5),
                         (float)(y + 120 + 320 + 174 + 15 + 120));
-                    g.DrawString(Goods[printPosition].p20, fnt5, Brushes.Black, (float)(x + 250 + 170),
+                    g.DrawString(Goods[printPosition].Column20, fnt5, Brushes.Black, (float)(x + 250 + 170),
                          (float)(y + 120 + 320 + 174 + 15 + 120));
-                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].p22, fnt6, Brushes.Black, (float)(x + 250 + 340),
+                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].Column22, fnt6, Brushes.Black, (float)(x + 250 + 340),
                         (float)(y + 120 + 320 + 174 + 15 + 120));
                 }
             }
@@ -562,7 +755,7 @@ namespace istat
             printPosition++;
             g.DrawRectangle(blackPen, x, y + 120 + 480 + 170, 720, 160);
             g.DrawString("10. Opis towaru", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171));
-            if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].nowa))
+            if (korekta & (printPosition < Goods.Count)) while ((printPosition < Goods.Count) & !(Goods[printPosition].anulowanie | Goods[printPosition].korekta | Goods[printPosition].IsNew))
                 {
                     printPosition++;
                     if (printPosition >= Goods.Count) break;
@@ -574,8 +767,8 @@ namespace istat
 
                 if (!Goods[printPosition].anulowanie)
                 {
-                    dane = Goods[printPosition].p10 + "                                                                                                                                                                                                                                                                                                            ";
-                    if (Goods[printPosition].p10.Length > 162)
+                    dane = Goods[printPosition].Column10 + "                                                                                                                                                                                                                                                                                                            ";
+                    if (Goods[printPosition].Column10.Length > 162)
                     {
                         g.DrawString(dane.Substring(0, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 10));
                         g.DrawString(dane.Substring(30, 30), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 20));
@@ -600,26 +793,26 @@ namespace istat
                         g.DrawString(dane.Substring(144, 18), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 120 + 480 + 171 + 126));
                     }
 
-                    g.DrawString(Goods[printPosition].p11, fnt5, Brushes.Black, (float)(x + 250 + 100), (float)(y + 120 + 480 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p12, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 480 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p13, fnt5, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 480 + 174 + 15));
-                    g.DrawString(Goods[printPosition].p14, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 480 + 174 + 15 + 40));
-                    g.DrawString(Goods[printPosition].p15, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 480 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].Column11, fnt5, Brushes.Black, (float)(x + 250 + 100), (float)(y + 120 + 480 + 174 + 15));
+                    g.DrawString(Goods[printPosition].Column12, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 480 + 174 + 15));
+                    g.DrawString(Goods[printPosition].Column13, fnt5, Brushes.Black, (float)(x + 500 + 100), (float)(y + 120 + 480 + 174 + 15));
+                    g.DrawString(Goods[printPosition].Column14, fnt5, Brushes.Black, (float)(x + 250 + 5), (float)(y + 120 + 480 + 174 + 15 + 40));
+                    g.DrawString(Goods[printPosition].Column15, fnt5, Brushes.Black, (float)(x + 380 + 100), (float)(y + 120 + 480 + 174 + 15 + 40));
                     if  (typDekl_P.Checked |
                         (PeriodYear.Value > 2021) ||
                         ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6)))
-                        g.DrawString(Goods[printPosition].p16, fnt5, Brushes.Black,
+                        g.DrawString(Goods[printPosition].Column16, fnt5, Brushes.Black,
                             (float) (x + 500 + 100), (float) (y + 120 + 480 + 174 + 15 + 40));
-                    g.DrawString(Goods[printPosition].p17, fnt5, Brushes.Black,
+                    g.DrawString(Goods[printPosition].Column17, fnt5, Brushes.Black,
                         (float) (x + 250 + 5), (float) (y + 120 + 480 + 174 + 15 + 80));
-                    if (Goods[printPosition].p18 != "0")g.DrawString(Goods[printPosition].p18, fnt5, Brushes.Black, 
+                    if (Goods[printPosition].Column18 != "0")g.DrawString(Goods[printPosition].Column18, fnt5, Brushes.Black, 
                         (float) (x + 250 + 230), (float) (y + 120 + 480 + 174 + 15 + 80)); else g.DrawString("-", fnt5, Brushes.Black, 
                         (float) (x + 250 + 230), (float) (y + 120 + 480 + 174 + 15 + 80));
-                    g.DrawString(Goods[printPosition].p19, fnt5, Brushes.Black, 
+                    g.DrawString(Goods[printPosition].Column19, fnt5, Brushes.Black, 
                         (float) (x + 250 + 5), (float) (y + 120 + 480 + 174 + 15 + 120));
-                    g.DrawString(Goods[printPosition].p20, fnt5, Brushes.Black,
+                    g.DrawString(Goods[printPosition].Column20, fnt5, Brushes.Black,
                         (float) (x + 250 + 170), (float) (y + 120 + 480 + 174 + 15 + 120));
-                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].p22, fnt6, Brushes.Black, 
+                    if (typDekl_W.Checked) g.DrawString(Goods[printPosition].Column22, fnt6, Brushes.Black, 
                         (float) (x + 250 + 340), (float) (y + 120 + 480 + 174 + 15 + 120));
                 }
             }

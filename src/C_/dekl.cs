@@ -42,7 +42,7 @@ namespace istat
             if ((f == DialogResult.No | f == DialogResult.Yes) & (AB))
             {
                 Directory.SetCurrentDirectory(inidir);
-                otworzIstDlg.InitialDirectory = inidir + "\\Deklaracje";
+                otworzIstDlg.InitialDirectory = inidir + "/Deklaracje";
 
 
                 if (otworzIstDlg.ShowDialog() == DialogResult.OK)
@@ -363,7 +363,7 @@ namespace istat
                 ustawienia.XmlResolver = null;
                 try
                 {
-                    ustawienia.Load(inidir + "\\ustawienia.xml");
+                    ustawienia.Load(inidir + "/ustawienia.xml");
                 }
                 catch (Exception)
                 { }
@@ -422,7 +422,7 @@ namespace istat
                         MessageBox.Show("Invalid setiings file");
                     return;
                 }
-                ustawienia.Save(inidir + "\\ustawienia.xml");
+                ustawienia.Save(inidir + "/ustawienia.xml");
             }
         }
 
@@ -805,7 +805,7 @@ namespace istat
                 PeriodMonth.Minimum = 0;
                 PeriodMonth.Value = 0;
                 DeclarationNumber.Text = "";
-                DeclarationVersion.Text = "";
+                DeclarationVersion.Text = "1";
                 Miejscowosc.Text = "";
                 Data.Text = "";
                 ContactName.Text = "";

@@ -275,6 +275,22 @@ namespace istat
 			}
 		}
 
+		private void p22_Validated(object sender, System.EventArgs e)
+		{
+			if (gbTowar.Enabled)
+			{
+				if (bindingSource.Count != 0) Towary[bindingSource.Position].Column22 = secondaryCodeBox.Text;
+			}
+		}
+
+		private void rbNotatki_Validated(object sender, System.EventArgs e)
+		{
+			if (gbTowar.Enabled)
+			{
+				if (bindingSource.Count != 0) Towary[bindingSource.Position].notatki = rbNotatki.Text;
+			}
+		}
+
 		private void przekroczony_CheckedChanged(object sender, System.EventArgs e)
 		{
 			notExceededMenuItem.Checked = !exceededMenuItem.Checked;
@@ -475,7 +491,7 @@ namespace istat
 			System.Xml.XmlDocument document = BuildInvoiceXml();
 			string month = "0" + PeriodMonth.Value.ToString();
 			System.IO.Directory.SetCurrentDirectory(inidir);
-			saveFvDialog.InitialDirectory = inidir + "\\Roboczy";
+			saveFvDialog.InitialDirectory = inidir + "/Roboczy";
 			DialogResult result = DialogResult.OK;
 			if (nazwa_pliku == "" | jako)
 			{

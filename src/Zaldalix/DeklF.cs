@@ -365,7 +365,7 @@ namespace istat
 			XmlDocument doc = new XmlDocument();
 			try
 			{
-				doc.Load(inidir + @"\slowniki\slownik" + plik + ".xml");
+				doc.Load(inidir + "/slowniki/slownik" + plik + ".xml");
 				sl.Clear();
 				DictionaryRecord ps;
 				foreach (XmlNode dr in doc.DocumentElement.ChildNodes)
@@ -384,9 +384,9 @@ namespace istat
 			catch (Exception)
 			{
 				if(IsPolish)
-					MessageBox.Show("Brak słownika lub vartosci w słowniku " + inidir + @"\slowniki\slownik" + plik + ".xml");
+					MessageBox.Show("Brak słownika lub vartosci w słowniku " + inidir + "/slowniki/slownik" + plik + ".xml");
                 else
-                    MessageBox.Show("Can not find the dictionary file or value in a dictionary " + inidir + @"\slowniki\slownik" + plik + ".xml");
+                    MessageBox.Show("Can not find the dictionary file or value in a dictionary " + inidir + "/slowniki/slownik" + plik + ".xml");
             }
         }
 

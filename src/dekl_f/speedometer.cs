@@ -215,7 +215,7 @@ namespace istat
 
             string month = "0" + PeriodMonth.Value.ToString();
             Directory.SetCurrentDirectory(inidir);
-            zapiszIstDlg.InitialDirectory = inidir + "\\Deklaracje";
+            zapiszIstDlg.InitialDirectory = inidir + "/Deklaracje";
 
             string typeSuffix = "";
             if (typDekl_P.Checked)
@@ -270,7 +270,7 @@ namespace istat
                 return;
 
             Directory.SetCurrentDirectory(inidir);
-            otworzFvDlg.InitialDirectory = inidir + "\\Roboczy";
+            otworzFvDlg.InitialDirectory = inidir + "/Roboczy";
             if (otworzFvDlg.ShowDialog() != DialogResult.OK)
                 return;
 

@@ -1,0 +1,6 @@
+namespace istat
+{
+    public class DictionaryRecord
+    {
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace istat.Tests
+{
+    // Drives DeklF as a user would: reads its controls by name and answers the modal dialogs it opens.
+    static class Okna
+    {
+        const BindingFlags Prywatne = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static;
+
+        public static List<string> Komunikaty = new List<string>();
+
+        public static T Pole<T>(object obiekt, string nazwa)
+        {
+            return (T)obiekt.GetType().GetField(nazwa, Prywatne).GetValue(obiekt);
+        }
+
+        public static void Ustaw(object obiekt, string nazwa, object wartosc)
+        {
+            obiekt.GetType().GetField(nazwa, Prywatne).SetValue(obiekt, wartosc);
+        }
+
+        public static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
+        {
+            return obiekt.GetType().GetMethod(metoda, Prywatne).Invoke(obiekt, argumenty);
+        }
+
+        public static void Kliknij(object forma, string pozycjaMenu, params object[] odpowiedzi)
+        {
+            Odpowiadaj(() => Pole<ToolStripMenuItem>(forma, pozycjaMenu).PerformClick(), odpowiedzi);
+        }
+
+        // Answers, in order: DialogResult for a message box, a path (or DialogResult.Cancel) for a file
+        // dialog, Action<Form> for any other window. Messages shown land in Komunikaty.
+        public static void Odpowiadaj(Action akcja, params object[] odpowiedzi)
+        {
+            Queue<object> kolejka = new Queue<object>(odpowiedzi);
+            HashSet<Form> obsluzone = new HashSet<Form>();
+            Komunikaty.Clear();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || obsluzone.Contains(f))
+                        continue;
+                    obsluzone.Add(f);
+                    Odpowiedz(f, kolejka.Count > 0 ? kolejka.Dequeue() : DialogResult.Cancel);
+                }
+            };
+            timer.Start();
+            try
+            {
+                akcja();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.Empty(kolejka);
+        }
+
+        static void Odpowiedz(Form f, object odpowiedz)
+        {
+            string typ = f.GetType().Name;
+            if (typ == "MessageBoxForm")
+            {
+                Komunikaty.Add(Pole<string>(f, "msgbox_text"));
+                Button[] przyciski = Pole<Button[]>(f, "buttons");
+                Button przycisk = przyciski.FirstOrDefault(b => b != null && b.DialogResult.Equals(odpowiedz))
+                    ?? przyciski.First(b => b != null);
+                przycisk.PerformClick();
+            }
+            else if (typ == "DialogForm")
+            {
+                FileDialog dialog = (FileDialog)f.GetType().GetField("owner", Prywatne).GetValue(f);
+                if (odpowiedz is string)
+                {
+                    typeof(FileDialog).GetField("fileNameComboBox", Prywatne).GetValue(dialog).GetType();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Prywatne).GetValue(dialog)).Text = (string)odpowiedz;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Prywatne).GetValue(dialog)).PerformClick();
+                }
+                else
+                    ((Button)typeof(FileDialog).GetField("cancelButton", Prywatne).GetValue(dialog)).PerformClick();
+            }
+            else if (odpowiedz is Action<Form>)
+                ((Action<Form>)odpowiedz)(f);
+            else
+                f.DialogResult = (DialogResult)odpowiedz;
+        }
+    }
+}
