@@ -519,6 +519,7 @@ namespace istat
             }
 
             TF.ShowDialog();
+            Enabled = true;
 
             lbLadowanie.Visible = false;
             lbLadowanie.Refresh();
@@ -1360,6 +1361,7 @@ namespace istat
             this.bindingSource.AddingNew += new System.ComponentModel.AddingNewEventHandler(this.BS_AddingNew);
             this.bindingSource.CurrentChanged += new System.EventHandler(this.BS_CurrentChanged);
             this.bindingSource.PositionChanged += new System.EventHandler(this.BS_PositionChanged);
+            this.bindingSource.PositionChanged += new System.EventHandler(this.BS_CurrentChanged);
             // 
             // bindingNavigator
             // 

@@ -422,6 +422,7 @@ namespace istat
 
 		private void bindingNavigatorAddNewItem_Click(object sender, System.EventArgs e)
 		{
+			bindingSource.MoveLast();
 		}
 
 		private void P1_3_Validating(object sender, System.ComponentModel.CancelEventArgs e)
