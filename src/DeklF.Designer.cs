@@ -222,7 +222,7 @@ namespace istat
         {
             XmlDocument doc = new XmlDocument();
 
-            doc.LoadXml(@"<XST xmlns=""http://www.fv-schema.example/Intrastat/FV-XML/xsd/FVw1r1.xsd"" Email=""" + email.Text + @""" />");
+            doc.LoadXml(@"<XST xmlns=""http://www.e-clo.pl/Intrastat/FV-XML/xsd/FVw1r1.xsd"" Email=""" + email.Text + @""" />");
 
             // Dane źródłowe
             XmlElement DZ = doc.CreateElement("DaneZrodlowe", doc.DocumentElement.NamespaceURI);
@@ -976,6 +976,8 @@ namespace istat
             this.koniecToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zgloszenieMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.sprawdźToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zapiszZgloszenieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.podpiszToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.otwórzDoKorektyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.wyślijDeklaracjęDoAdministracjiCelnejToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.progMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1229,6 +1231,8 @@ namespace istat
             // 
             this.zgloszenieMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.sprawdźToolStripMenuItem,
+            this.zapiszZgloszenieToolStripMenuItem,
+            this.podpiszToolStripMenuItem,
             this.otwórzDoKorektyToolStripMenuItem,
             this.wyślijDeklaracjęDoAdministracjiCelnejToolStripMenuItem,
             this.progMenuItem});
@@ -1240,6 +1244,19 @@ namespace istat
             this.sprawdźToolStripMenuItem.Name = "sprawdźToolStripMenuItem";
             this.sprawdźToolStripMenuItem.Text = "&Sprawdź";
             this.sprawdźToolStripMenuItem.Click += new System.EventHandler(this.sprawdźToolStripMenuItem_Click);
+            // 
+            // zapiszZgloszenieToolStripMenuItem
+            // 
+            this.zapiszZgloszenieToolStripMenuItem.Name = "zapiszZgloszenieToolStripMenuItem";
+            this.zapiszZgloszenieToolStripMenuItem.Text = "&Zapisz zgłoszenie (IST)...";
+            this.zapiszZgloszenieToolStripMenuItem.Click += new System.EventHandler(this.zapiszZgloszenieToolStripMenuItem_Click);
+            // 
+            // podpiszToolStripMenuItem
+            // 
+            this.podpiszToolStripMenuItem.CheckOnClick = true;
+            this.podpiszToolStripMenuItem.Name = "podpiszToolStripMenuItem";
+            this.podpiszToolStripMenuItem.Text = "P&odpisz zgłoszenie";
+            this.podpiszToolStripMenuItem.CheckedChanged += new System.EventHandler(this.podpiszToolStripMenuItem_CheckedChanged);
             // 
             // otwórzDoKorektyToolStripMenuItem
             // 
@@ -2446,6 +2463,8 @@ namespace istat
         private System.Windows.Forms.ToolStripMenuItem koniecToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zgloszenieMenu;
         private System.Windows.Forms.ToolStripMenuItem sprawdźToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zapiszZgloszenieToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem podpiszToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem otwórzDoKorektyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem wyślijDeklaracjęDoAdministracjiCelnejToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem progMenuItem;

@@ -66,6 +66,7 @@ namespace istat
             FillComboFromDictionary(field15Dictionary, TransportMode);
             FillComboFromDictionary(originCountryDictionary, OriginCountry);
             FillComboFromDictionary(SixDigitCodes, OfficeCode);
+            HasChanges = false;
             nowyToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 

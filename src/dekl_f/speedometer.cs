@@ -233,6 +233,17 @@ namespace istat
             return false;
         }
 
+        private void zapiszZgloszenieToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Tab.Focus();
+            zapisz_IST();
+        }
+
+        private void podpiszToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            podpis = podpiszToolStripMenuItem.Checked;
+        }
+
         private void otworzFV_Click(object sender, EventArgs e)
         {
             DialogResult answer;

@@ -75,7 +75,8 @@ namespace istat.Tests
             {
                 Komunikaty.Add(Pole<string>(f, "msgbox_text"));
                 Button[] przyciski = Pole<Button[]>(f, "buttons");
-                Button przycisk = przyciski.FirstOrDefault(b => b != null && b.DialogResult.Equals(odpowiedz))
+                string[] nazwy = { odpowiedz.ToString(), odpowiedz.Equals(DialogResult.Yes) ? "Tak" : odpowiedz.Equals(DialogResult.No) ? "Nie" : "Anuluj" };
+                Button przycisk = przyciski.FirstOrDefault(b => b != null && (b.DialogResult.Equals(odpowiedz) || nazwy.Contains(b.Text.Replace("&", ""))))
                     ?? przyciski.First(b => b != null);
                 przycisk.PerformClick();
             }
@@ -84,7 +85,6 @@ namespace istat.Tests
                 FileDialog dialog = (FileDialog)f.GetType().GetField("owner", Prywatne).GetValue(f);
                 if (odpowiedz is string)
                 {
-                    typeof(FileDialog).GetField("fileNameComboBox", Prywatne).GetValue(dialog).GetType();
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Prywatne).GetValue(dialog)).Text = (string)odpowiedz;
                     ((Button)typeof(FileDialog).GetField("openSaveButton", Prywatne).GetValue(dialog)).PerformClick();
                 }
