@@ -15,6 +15,7 @@ namespace istat.Tests
         const BindingFlags Prywatne = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static;
 
         public static List<string> Komunikaty = new List<string>();
+        public static List<string> Otwarte = new List<string>();
 
         public static T Pole<T>(object obiekt, string nazwa)
         {
@@ -43,6 +44,7 @@ namespace istat.Tests
             Queue<object> kolejka = new Queue<object>(odpowiedzi);
             HashSet<Form> obsluzone = new HashSet<Form>();
             Komunikaty.Clear();
+            Otwarte.Clear();
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -71,6 +73,7 @@ namespace istat.Tests
         static void Odpowiedz(Form f, object odpowiedz)
         {
             string typ = f.GetType().Name;
+            Otwarte.Add(typ);
             if (typ == "MessageBoxForm")
             {
                 Komunikaty.Add(Pole<string>(f, "msgbox_text"));
