@@ -357,7 +357,7 @@ namespace istat
 		
 		private void koniecToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
-			ActiveForm.Close();
+			Close();
 		}
 
 		private void sl_plik2sl(string plik, Dictionary<string, string> sl)

@@ -79,7 +79,7 @@ namespace istat.Tests
                 Komunikaty.Add(Pole<string>(f, "msgbox_text"));
                 Button[] przyciski = Pole<Button[]>(f, "buttons");
                 string[] nazwy = { odpowiedz.ToString(), odpowiedz.Equals(DialogResult.Yes) ? "Tak" : odpowiedz.Equals(DialogResult.No) ? "Nie" : "Anuluj" };
-                Button przycisk = przyciski.FirstOrDefault(b => b != null && (b.DialogResult.Equals(odpowiedz) || nazwy.Contains(b.Text.Replace("&", ""))))
+                Button przycisk = przyciski.FirstOrDefault(b => b != null && nazwy.Contains(b.Text.Replace("&", "")))
                     ?? przyciski.First(b => b != null);
                 przycisk.PerformClick();
             }
