@@ -2244,7 +2244,7 @@ namespace istat
             this.label36.Location = new System.Drawing.Point(10, 196);
             this.label36.Name = "label36";
             this.label36.AutoSize = true;
-            this.label36.Text = "19. Wartość fakturowa (PLN)";
+            this.label36.Text = "19. Wartość fakturowa";
             // 
             // InvoiceValue
             // 
@@ -2261,7 +2261,7 @@ namespace istat
             this.label37.Location = new System.Drawing.Point(140, 196);
             this.label37.Name = "label37";
             this.label37.AutoSize = true;
-            this.label37.Text = "20. Wartość statystyczna (PLN)";
+            this.label37.Text = "20. Wartość statyst.";
             // 
             // StatisticalValue
             // 
