@@ -51,7 +51,6 @@ namespace istat
             wczytaj_ustawienia();
             sl_plik2sl("011", countryDictionary);
             sl_plik2sl("012", incotermDictionary);
-            sl_plik2sl("004_2022", transactionTypeDictionary);
             sl_plik2sl("015", field15Dictionary);
             sl_plik2sl("016", originCountryDictionary);
             sl_plik2sl("063", SixDigitCodes);
@@ -62,7 +61,6 @@ namespace istat
             sl_plik2sl("191", ExceededProcedureCodes);
             FillComboFromDictionary(countryDictionary, DestinationCountry);
             FillComboFromDictionary(incotermDictionary, DeliveryTerms);
-            FillComboFromDictionary(transactionTypeDictionary, TransactionType);
             FillComboFromDictionary(field15Dictionary, TransportMode);
             FillComboFromDictionary(originCountryDictionary, OriginCountry);
             FillComboFromDictionary(SixDigitCodes, OfficeCode);
