@@ -408,7 +408,7 @@ namespace istat
 
         private void P1_1_ValueChanged(object sender, EventArgs e)
         {
-            PeriodMonth.Minimum = 1;
+            if (PeriodMonth.Value != 0) PeriodMonth.Minimum = 1;
             if (!(typDekl_P.Checked | (PeriodYear.Value > 2021) | ((PeriodYear.Value == 2021) & (PeriodMonth.Value > 6))))
             {
                 foreach (Towar r in Towary)
@@ -514,15 +514,16 @@ namespace istat
             if (!TF.zaladowana)
             {
                 TF.plik2tar(TariffLines);
-                TF.rezultat = false;
                 TF.zaladowana = true;
             }
 
+            TF.rezultat = false;
             TF.ShowDialog();
             Enabled = true;
 
             lbLadowanie.Visible = false;
             lbLadowanie.Refresh();
+            if (!TF.rezultat) return;
 
             CommodityCode.Text = TF.productCode;
             unitLabel.Text = TF.unit;

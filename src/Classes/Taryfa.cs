@@ -161,6 +161,7 @@ namespace istat
                 {
                     string o = taryfaTree.SelectedNode.Text;
                     productCode = o.Substring(0, 10).Replace(" ", "");
+                    rezultat = true;
                     string j = "[]";
                     if (o.Contains("["))
                         j = o.Substring(o.IndexOf('['), (o.Length - o.IndexOf('[')));

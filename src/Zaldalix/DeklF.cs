@@ -106,7 +106,7 @@ namespace istat
 			{
 				if (ReceiverName.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Nazwa\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Name\" can not be empty");
 				if (ReceiverStreet.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Ulica...\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Street...\" can not be empty");
-				if (ReceiverPostalCode.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Kod pocztowy\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Postal code\" can not be empty");
+				if (ReceiverPostalCode.Text == "  -") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Kod pocztowy\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Postal code\" can not be empty");
 				if (ReceiverCity.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Miejscowość\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Place\" can not be empty");
 				if (ReceiverTaxId.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"NIP\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"NIP\" can not be empty");
 				if (!CheckNip(ReceiverTaxId.Text) & ReceiverTaxId.Text != "") if (IsPolish) Bl.Dodaj(0, "P5", "Nieprawidłowy NIP"); else Bl.Dodaj(0, "P5", "Invalid NIP (VAT) number");

@@ -65,12 +65,26 @@ namespace istat.Tests
                 drzewo.SelectedNode = Znajdz(drzewo.Nodes, "8471 41 00");
                 Pole<Button>(okno, "button1").PerformClick();
             };
+            Odpowiadaj(() => Pole<Button>(f, "taryfaBtn").PerformClick(), (Action<Form>)(okno => okno.Close()));
+            Assert.Equal("84713000", Pole<TowaryC>(f, "Towary")[0].Column14);
             Odpowiadaj(() => Pole<Button>(f, "taryfaBtn").PerformClick(), wybierz);
             Assert.Equal("84714100", Pole<Control>(f, "CommodityCode").Text);
             Assert.Equal("[p/st - ilość sztuk]", Pole<Control>(f, "unitLabel").Text);
             Assert.True(Pole<Control>(f, "SupplementaryQuantity").Enabled);
             Assert.Equal("84714100", Pole<TowaryC>(f, "Towary")[0].Column14);
             Assert.True(f.Enabled);
+            Dane.Towar("Biurko", "DE", "11", "94033011", "CN", "30", "", "500", f);
+            Pole<BindingSource>(f, "bindingSource").MoveLast();
+            Action<Form> naglowek = okno =>
+            {
+                TreeView drzewo = ((TaryfaF)okno).taryfaTree;
+                drzewo.SelectedNode = Znajdz(drzewo.Nodes, "9403 ");
+                Pole<Button>(okno, "button1").PerformClick();
+            };
+            Odpowiadaj(() => Pole<Button>(f, "taryfaBtn").PerformClick(), naglowek);
+            Assert.Equal("94033011", Pole<TowaryC>(f, "Towary")[1].Column14);
+            Assert.Equal("Biurko", Pole<TowaryC>(f, "Towary")[1].Column10);
+            Assert.Equal("", Pole<Control>(f, "unitLabel").Text);
             Dane.Zamknij(f);
         }
 
@@ -101,6 +115,10 @@ namespace istat.Tests
             Dane.Tekst(f, "SenderTaxId", "5260250275");
             Dane.Tekst(f, "SenderRegon", "012345678");
             Dane.Tekst(f, "ContactName", "");
+            Dane.Tekst(f, "ReceiverName", "Biuro Rachunkowe");
+            Dane.Tekst(f, "ReceiverStreet", "ul. Krótka 2");
+            Dane.Tekst(f, "ReceiverCity", "Kraków");
+            Dane.Tekst(f, "ReceiverTaxId", "5260250274");
             Dane.Towar("Ser", "US", "11", "04069099", "NL", "10", "", "100", f);
             Kliknij(f, "sprawdźToolStripMenuItem");
             string[] bledy = Dane.Bledy().Cast<ListViewItem>().Select(i => i.SubItems[0].Text + " " + i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();
@@ -109,7 +127,12 @@ namespace istat.Tests
             Assert.Contains("0 P21 Imię i nazwisko wypełniającego nie może być puste", bledy);
             Assert.Contains("2 P11 Wartość spoza słownika", bledy);
             Assert.Contains("2 P14 Kod CN spoza drzewa taryfy (w danym roku sprawozdawczym)", bledy);
-            Assert.Equal(5, bledy.Length);
+            Assert.Contains("0 P5 Pole \"Kod pocztowy\" nie może być puste", bledy);
+            Assert.Equal(6, bledy.Length);
+            Kliknij(f, "nowyToolStripMenuItem", DialogResult.No);
+            Assert.Equal(0, Pole<NumericUpDown>(f, "PeriodMonth").Value);
+            Kliknij(f, "sprawdźToolStripMenuItem");
+            Assert.Contains("Nie wybrany miesiąc, za który składane jest zgłoszenie", Dane.Bledy().Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
             Dane.Zamknij(f);
         }
 
