@@ -1386,7 +1386,8 @@ namespace istat
             this.bindingNavigator.BindingSource = this.bindingSource;
             this.bindingNavigator.Name = "bindingNavigator";
             this.bindingNavigator.AddNewItem.Click += new System.EventHandler(this.bindingNavigatorAddNewItem_Click);
-            this.bindingNavigator.Validating += new System.ComponentModel.CancelEventHandler(this.BN_Validating);
+            this.bindingNavigator.DeleteItem.Click += new System.EventHandler(this.bindingNavigatorDeleteItem_Click);
+            this.bindingNavigator.DeleteItem = null;
             // 
             // towaryGrid
             // 

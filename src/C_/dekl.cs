@@ -263,6 +263,7 @@ namespace istat
                                     bindingSource.ResetBindings(true);
 
                                     korekta = true;
+                                    nazwa_pliku = "";
                                     KindCorrection.Checked = true;
                                     KindOriginal.Enabled = false;
                                     KindReplacement.Enabled = false;
@@ -338,6 +339,12 @@ namespace istat
             else
                 MessageBox.Show("The goods item can not be deleted from list, if You want cancel an item chose option \"Cancelation of this item\"");
             e.Cancel = true;
+        }
+
+        private void bindingNavigatorDeleteItem_Click(object sender, EventArgs e)
+        {
+            if (korekta) BN_Validating(sender, new CancelEventArgs());
+            else if (bindingSource.Count != 0) bindingSource.RemoveCurrent();
         }
 
         private void oProgramieToolStripMenuItem_Click(object sender, EventArgs e)

@@ -84,7 +84,9 @@ namespace istat.Tests
             Dane.Towar("Biurko", "FR", "11", "94033011", "PL", "30", "", "500", f);
             string ist = Plik(".xml");
             Kliknij(f, "zapiszZgloszenieToolStripMenuItem", ist);
-            Ustaw(f, "HasChanges", false);
+            string zrodlowe = Plik(".xml");
+            Kliknij(f, "zapiszJako", zrodlowe);
+            string przed = File.ReadAllText(zrodlowe);
             Kliknij(f, "otwórzDoKorektyToolStripMenuItem", ist);
             Assert.Empty(Komunikaty);
             Assert.True((bool)Pole<object>(f, "korekta"));
@@ -99,6 +101,10 @@ namespace istat.Tests
                 Pole<CheckBox>(f, "korektaCb").Checked = true;
             });
             Assert.True(Pole<GroupBox>(f, "gbKorekta").Visible);
+            ToolStripItem usun = Pole<BindingNavigator>(f, "bindingNavigator").Items.Cast<ToolStripItem>().First(i => i.ToolTipText == "Delete");
+            Odpowiadaj(() => usun.PerformClick(), DialogResult.OK);
+            Assert.Equal(new[] { "Pozycja towarowa nie może być usunięta z listy, jeśli chcesz anulować pozycję zaznacz opcję \"Anulowanie pozycji\"" }, Komunikaty);
+            Assert.Equal(2, towary.Count);
             towary[1].Column19 = "700";
             Dane.Towar("Krzesło", "FR", "11", "94033011", "PL", "10", "", "200", f);
             Dane.Tekst(f, "DeclarationVersion", "2");
@@ -111,6 +117,10 @@ namespace istat.Tests
             XmlElement[] pozycje = d.GetElementsByTagName("Towar").Cast<XmlElement>().ToArray();
             Assert.Equal(new[] { "2", "3" }, pozycje.Select(p => p.GetAttribute("PozId")));
             Assert.Equal(new[] { "700", "200" }, pozycje.Select(p => p.GetAttribute("WartoscFaktury")));
+            string dane = Plik(".xml");
+            Kliknij(f, "zapiszFV", dane);
+            Assert.Equal(przed, File.ReadAllText(zrodlowe));
+            Assert.True(File.Exists(dane));
             Ustaw(f, "HasChanges", false);
             Kliknij(f, "otwórzDoKorektyToolStripMenuItem", korekta, DialogResult.OK);
             Assert.Equal(new[] { "Nie można korygować korekty zgłoszenia. Korektę należy zawsze robić do zgłoszenia pierwotnego lub zamiany zgłoszenia." }, Komunikaty);
