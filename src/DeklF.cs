@@ -138,29 +138,8 @@ namespace istat
                 IsPolish = u.GetAttribute("Jezyk") != "ENG";
                 email.Text = u.GetAttribute("Email");
                 XmlNode d = u.ChildNodes[0];
-                XmlNode podmiot = d.ChildNodes[0];
-                XmlNode zglaszajacy = d.ChildNodes[1];
-                XmlNode wypelniajacy = d.ChildNodes[d.ChildNodes.Count - 1];
                 Miejscowosc.Text = d.Attributes["Miejscowosc"].Value;
-                SenderName.Text = podmiot.Attributes["Nazwa"].Value;
-                SenderStreet.Text = podmiot.Attributes["UlicaNumer"].Value;
-                SenderPostalCode.Text = podmiot.Attributes["KodPocztowy"].Value;
-                SenderCity.Text = podmiot.Attributes["Miejscowosc"].Value;
-                SenderTaxId.Text = podmiot.Attributes["Nip"].Value;
-                SenderRegon.Text = podmiot.Attributes["Regon"].Value;
-                regonZ.Checked = SenderRegon.Text == "";
-                ReceiverName.Text = zglaszajacy.Attributes["Nazwa"].Value;
-                ReceiverStreet.Text = zglaszajacy.Attributes["UlicaNumer"].Value;
-                ReceiverPostalCode.Text = zglaszajacy.Attributes["KodPocztowy"].Value;
-                ReceiverCity.Text = zglaszajacy.Attributes["Miejscowosc"].Value;
-                ReceiverTaxId.Text = zglaszajacy.Attributes["Nip"].Value;
-                ReceiverRegon.Text = zglaszajacy.Attributes["Regon"].Value;
-                regonP.Checked = ReceiverRegon.Text == "";
-                ContactName.Text = wypelniajacy.Attributes["NazwiskoImie"].Value;
-                ContactPhone.Text = wypelniajacy.Attributes["Telefon"].Value;
-                ContactFax.Text = wypelniajacy.Attributes["Faks"].Value;
-                ContactEmail.Text = wypelniajacy.Attributes["Email"].Value;
-                ContactRegistrationNumber.Text = wypelniajacy.Attributes["NrWpisu"].Value;
+                wczytaj_podmioty(d);
             }
             catch (Exception)
             {

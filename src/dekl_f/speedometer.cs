@@ -362,30 +362,7 @@ namespace istat
                 Miejscowosc.Text = declaration.Attributes["Miejscowosc"].Value;
                 Data.Text = declaration.Attributes["Data"].Value;
 
-                XmlNode senderNode = declaration.ChildNodes[0];
-                SenderName.Text = senderNode.Attributes["Nazwa"].Value;
-                SenderStreet.Text = senderNode.Attributes["UlicaNumer"].Value;
-                SenderPostalCode.Text = senderNode.Attributes["KodPocztowy"].Value;
-                SenderCity.Text = senderNode.Attributes["Miejscowosc"].Value;
-                SenderTaxId.Text = senderNode.Attributes["Nip"].Value;
-                SenderRegon.Text = senderNode.Attributes["Regon"].Value;
-                regonZ.Checked = SenderRegon.Text == "";
-
-                XmlNode receiverNode = declaration.ChildNodes[1];
-                ReceiverName.Text = receiverNode.Attributes["Nazwa"].Value;
-                ReceiverStreet.Text = receiverNode.Attributes["UlicaNumer"].Value;
-                ReceiverPostalCode.Text = receiverNode.Attributes["KodPocztowy"].Value;
-                ReceiverCity.Text = receiverNode.Attributes["Miejscowosc"].Value;
-                ReceiverTaxId.Text = receiverNode.Attributes["Nip"].Value;
-                ReceiverRegon.Text = receiverNode.Attributes["Regon"].Value;
-                regonP.Checked = ReceiverRegon.Text == "";
-
-                XmlNode contactNode = declaration.ChildNodes[declaration.ChildNodes.Count - 1];
-                ContactName.Text = contactNode.Attributes["NazwiskoImie"].Value;
-                ContactPhone.Text = contactNode.Attributes["Telefon"].Value;
-                ContactFax.Text = contactNode.Attributes["Faks"].Value;
-                ContactEmail.Text = contactNode.Attributes["Email"].Value;
-                ContactRegistrationNumber.Text = contactNode.Attributes["NrWpisu"].Value;
+                wczytaj_podmioty(declaration);
 
                 Towary.Clear();
                 bindingSource.ResetBindings(true);
@@ -481,6 +458,34 @@ namespace istat
                     MessageBox.Show("Invalid XML file - operation has broken");
                 HasChanges = false;
             }
+        }
+
+        private void wczytaj_podmioty(XmlNode declaration)
+        {
+            XmlNode senderNode = declaration.ChildNodes[0];
+            SenderName.Text = senderNode.Attributes["Nazwa"].Value;
+            SenderStreet.Text = senderNode.Attributes["UlicaNumer"].Value;
+            SenderPostalCode.Text = senderNode.Attributes["KodPocztowy"].Value;
+            SenderCity.Text = senderNode.Attributes["Miejscowosc"].Value;
+            SenderTaxId.Text = senderNode.Attributes["Nip"].Value;
+            SenderRegon.Text = senderNode.Attributes["Regon"].Value;
+            regonZ.Checked = SenderRegon.Text == "";
+
+            XmlNode receiverNode = declaration.ChildNodes[1];
+            ReceiverName.Text = receiverNode.Attributes["Nazwa"].Value;
+            ReceiverStreet.Text = receiverNode.Attributes["UlicaNumer"].Value;
+            ReceiverPostalCode.Text = receiverNode.Attributes["KodPocztowy"].Value;
+            ReceiverCity.Text = receiverNode.Attributes["Miejscowosc"].Value;
+            ReceiverTaxId.Text = receiverNode.Attributes["Nip"].Value;
+            ReceiverRegon.Text = receiverNode.Attributes["Regon"].Value;
+            regonP.Checked = ReceiverRegon.Text == "";
+
+            XmlNode contactNode = declaration.ChildNodes[declaration.ChildNodes.Count - 1];
+            ContactName.Text = contactNode.Attributes["NazwiskoImie"].Value;
+            ContactPhone.Text = contactNode.Attributes["Telefon"].Value;
+            ContactFax.Text = contactNode.Attributes["Faks"].Value;
+            ContactEmail.Text = contactNode.Attributes["Email"].Value;
+            ContactRegistrationNumber.Text = contactNode.Attributes["NrWpisu"].Value;
         }
 
         private void P2_3_Validating(object sender, System.ComponentModel.CancelEventArgs e)
