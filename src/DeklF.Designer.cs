@@ -1387,6 +1387,7 @@ namespace istat
             this.bindingNavigator.Name = "bindingNavigator";
             this.bindingNavigator.AddNewItem.Click += new System.EventHandler(this.bindingNavigatorAddNewItem_Click);
             this.bindingNavigator.DeleteItem.Click += new System.EventHandler(this.bindingNavigatorDeleteItem_Click);
+            this.bindingNavigator.DeleteItem.Enabled = true;
             this.bindingNavigator.DeleteItem = null;
             // 
             // towaryGrid

@@ -37,7 +37,9 @@ namespace istat.Tests
             Assert.Equal("Laptop", Pole<Control>(f, "GoodsDescription").Text);
             Assert.StartsWith("DE - ", Pole<Control>(f, "DestinationCountry").Text);
             Assert.Equal("faktura 1/2026", Pole<Control>(f, "rbNotatki").Text);
-            Pole<BindingNavigator>(f, "bindingNavigator").Items.Cast<ToolStripItem>().First(i => i.ToolTipText == "Delete").PerformClick();
+            ToolStripItem usun = Pole<BindingNavigator>(f, "bindingNavigator").Items.Cast<ToolStripItem>().First(i => i.ToolTipText == "Delete");
+            Assert.True(usun.Enabled);
+            usun.PerformClick();
             Assert.Equal("Biurko", towary.Single().Column10);
             f.Dispose();
         }

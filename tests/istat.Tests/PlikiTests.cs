@@ -102,6 +102,7 @@ namespace istat.Tests
             });
             Assert.True(Pole<GroupBox>(f, "gbKorekta").Visible);
             ToolStripItem usun = Pole<BindingNavigator>(f, "bindingNavigator").Items.Cast<ToolStripItem>().First(i => i.ToolTipText == "Delete");
+            Assert.True(usun.Enabled);
             Odpowiadaj(() => usun.PerformClick(), DialogResult.OK);
             Assert.Equal(new[] { "Pozycja towarowa nie może być usunięta z listy, jeśli chcesz anulować pozycję zaznacz opcję \"Anulowanie pozycji\"" }, Komunikaty);
             Assert.Equal(2, towary.Count);
