@@ -109,7 +109,6 @@ namespace istat
                 CommodityCode.Text = TransportMode.Text = OriginCountry.Text = NetMass.Text = "";
                 SupplementaryQuantity.Text = InvoiceValue.Text = StatisticalValue.Text = secondaryCodeBox.Text = "";
                 unitLabel.Text = rbNotatki.Text = "";
-                korektaCb.Checked = anulowanieCb.Checked = false;
             }
             DeliveryTerms.Enabled = exceededMenuItem.Checked;
             TransportMode.Enabled = exceededMenuItem.Checked;

@@ -122,6 +122,14 @@ namespace istat.Tests
             Kliknij(f, "zapiszFV", dane);
             Assert.Equal(przed, File.ReadAllText(zrodlowe));
             Assert.True(File.Exists(dane));
+            Pole<BindingSource>(f, "bindingSource").Position = 1;
+            Kliknij(f, "otworzFV", dane);
+            Assert.Empty(Komunikaty);
+            Assert.Equal(3, towary.Count);
+            Pole<BindingSource>(f, "bindingSource").Position = 1;
+            Assert.True(Pole<CheckBox>(f, "korektaCb").Checked);
+            Kliknij(f, "nowyToolStripMenuItem", DialogResult.No);
+            Assert.Empty(towary);
             Ustaw(f, "HasChanges", false);
             Kliknij(f, "otwórzDoKorektyToolStripMenuItem", korekta, DialogResult.OK);
             Assert.Equal(new[] { "Nie można korygować korekty zgłoszenia. Korektę należy zawsze robić do zgłoszenia pierwotnego lub zamiany zgłoszenia." }, Komunikaty);
