@@ -222,7 +222,8 @@ namespace istat
         {
             XmlDocument doc = new XmlDocument();
 
-            doc.LoadXml(@"<XST xmlns=""http://www.e-clo.pl/Intrastat/FV-XML/xsd/FVw1r1.xsd"" Email=""" + email.Text + @""" />");
+            doc.LoadXml(@"<XST xmlns=""http://www.e-clo.pl/Intrastat/FV-XML/xsd/FVw1r1.xsd"" />");
+            doc.DocumentElement.SetAttribute("Email", email.Text);
 
             // Dane źródłowe
             XmlElement DZ = doc.CreateElement("DaneZrodlowe", doc.DocumentElement.NamespaceURI);
@@ -853,6 +854,7 @@ namespace istat
                     if (notExceededMenuItem.Checked)
                 {
                     StatisticalValue.Text = "";
+                    Towary[bindingSource.Position].Column20 = "";
                     StatisticalValue.Enabled = false;
                 }
                 else

@@ -179,7 +179,7 @@ namespace istat
 
         private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
-            pierwsza_str = true;
+            pierwsza_str = printPosition == 0;
             int y = 50;
             int x = 40;
             Graphics g = e.Graphics;
@@ -903,6 +903,8 @@ namespace istat
             }
             g.DrawString("ist@t " + wersja, fnt3, Brushes.Black, (float)(x + 5 + 675), (float)(y + 290 + 640 + 16 + 53 + 11));
 
+            fnt1.Dispose(); fnt1b.Dispose(); fnt2.Dispose(); fnt2b.Dispose(); fnt3.Dispose(); fnt4.Dispose(); fnt5.Dispose(); fnt6.Dispose(); fnt7.Dispose();
+            blackPen.Dispose(); grayPen.Dispose();
 
             if (!(printPosition < Goods.Count))
             {

@@ -310,6 +310,7 @@ namespace istat
                             MessageBox.Show("Nieprawidłowy plik XML!");
                         else
                             MessageBox.Show("Invalid XML file!");
+                        nazwa_pliku = "";
                     }
                 }
             }
@@ -653,8 +654,8 @@ namespace istat
                                     {
                                         try
                                         {
-                                            t.Column22 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                            a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1).ToUpper();
+                                            t.Column22 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart().ToUpper();
+                                            a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
                                             if (t.Column22 != "NATURAL PERSON") t.Column22 = t.Column22.Replace(" ", "");
                                         }
                                         catch (Exception)

@@ -277,7 +277,7 @@ namespace istat
                                 case "[kg P2O5]": unit = "[kg P2O5 - kilogram pieciotlenku fosforu]"; break;
                                 case "[kg 90% sdt]": unit = "[kg 90% sdt - kilogram substancji w stanie suchym 90%]"; break;
                                 case "[kg 90 % sdt]": unit = "[kg 90% sdt - kilogram substancji w stanie suchym 90%]"; break;
-                                case "[kg NaOH]": unit = "[kg NaOH - kilogram wodorotlenku potasu (soda kaustyczna)]"; break;
+                                case "[kg NaOH]": unit = "[kg NaOH - kilogram wodorotlenku sodu (soda kaustyczna)]"; break;
                                 case "[kg U]": unit = "[kg U - kilogram uranu]"; break;
                                 case "[kWh]": unit = "[kWh - kilowatogodzina]"; break;
                                 case "[l alc. 100%]": unit = "[l alc. 100% - litr czystego (100%) alkoholu]"; break;
@@ -343,6 +343,7 @@ namespace istat
         }
         private void TaryfaF_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             e.Cancel = true;
         }

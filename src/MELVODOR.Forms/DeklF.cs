@@ -156,7 +156,7 @@ namespace istat
 								case "[kg methylamines]": jednostka = "[kg methyloamines]"; break;
 								case "[km]": jednostka = "[km - kilometer]"; break;
 								case "[kg N]": jednostka = "[kg N - kilogram of nitrogen]"; break;
-								case "[kg H2O2]": jednostka = "[kg H2O2 - kilogram of peroxynitrite]"; break;
+								case "[kg H2O2]": jednostka = "[kg H2O2 - kilogram of hydrogen peroxide]"; break;
 								case "[kg KOH]": jednostka = "[kg KOH - kilogram of potassium hydroxide]"; break;
 								case "[kg K2O]": jednostka = "[kg K2O - kilogram of potassium oxide]"; break;
 								case "[kg K20]": jednostka = "[kg K2O - kilogram of potassium oxide]"; break;
@@ -360,7 +360,7 @@ namespace istat
 				item.scalanie = mergeInfo;
 				DeklTow.Add(item);
 				totalInvoice += decimal.Round(invoice, 0);
-				if (exceededMenuItem.Checked | ExceededProcedureCodes.ContainsKey(item.Column13) | SpecialCodeSet.ContainsKey(item.Column14)) totalStatistical += decimal.Round(statistical, 0);
+				if ((exceededMenuItem.Checked | ExceededProcedureCodes.ContainsKey(item.Column13) | SpecialCodeSet.ContainsKey(item.Column14)) & !NoSurchargeCodes.ContainsKey(item.Column14)) totalStatistical += decimal.Round(statistical, 0);
 				if (ExceededProcedureCodes.ContainsKey(item.Column13)) hasProcedure = true;
 				if (SpecialCodeSet.ContainsKey(item.Column14)) hasSpecial = true;
 			}

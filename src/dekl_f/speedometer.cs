@@ -285,7 +285,6 @@ namespace istat
             if (otworzFvDlg.ShowDialog() != DialogResult.OK)
                 return;
 
-            nazwa_pliku = otworzFvDlg.FileName;
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
             try
@@ -298,6 +297,7 @@ namespace istat
                     MessageBox.Show("Nieprawidłowy plik XML");
                 else
                     MessageBox.Show("Invalid XML file");
+                return;
             }
 
             try
@@ -429,6 +429,7 @@ namespace istat
                 rbNotatki.Visible = true;
                 zapiszFV.Enabled = true;
                 zapiszJako.Enabled = true;
+                nazwa_pliku = otworzFvDlg.FileName;
                 HasChanges = false;
 
                 if (declaration.Attributes["Rodzaj"].Value == "P")
@@ -456,7 +457,8 @@ namespace istat
                     MessageBox.Show("Nieprawidłowy plik XML - operacja wczytywania przerwana");
                 else
                     MessageBox.Show("Invalid XML file - operation has broken");
-                HasChanges = false;
+                nazwa_pliku = "";
+                HasChanges = true;
             }
         }
 

@@ -124,7 +124,7 @@ namespace istat
             i = 1;
             Graphics g = CreateGraphics();
 
-            while (g.MeasureString(s.Substring(0,i),f).Width<230) i = i + 1;
+            while (i < s.Length && g.MeasureString(s.Substring(0,i),f).Width<rozmiar_pola) i = i + 1;
             g.Dispose();
             return i;
         }

@@ -58,6 +58,8 @@ namespace istat.Tests
             Assert.Contains("84821010", tekst);
             Assert.Contains("73181588", tekst);
             Assert.Contains("Śruby", tekst);
+            Assert.Contains("16300", Uruchom("pdftotext", "-f 1 -l 1 " + pdf + " -"));
+            Assert.DoesNotContain("16300", Uruchom("pdftotext", "-f 2 -l 2 " + pdf + " -"));
             Dane.Zamknij(f);
         }
 
