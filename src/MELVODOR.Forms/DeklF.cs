@@ -360,7 +360,7 @@ namespace istat
 				item.scalanie = mergeInfo;
 				DeklTow.Add(item);
 				totalInvoice += decimal.Round(invoice, 0);
-				if ((exceededMenuItem.Checked | ExceededProcedureCodes.ContainsKey(item.Column13) | SpecialCodeSet.ContainsKey(item.Column14)) & !NoSurchargeCodes.ContainsKey(item.Column14)) totalStatistical += decimal.Round(statistical, 0);
+				if (item.Column20 != "-") totalStatistical += decimal.Round(statistical, 0);
 				if (ExceededProcedureCodes.ContainsKey(item.Column13)) hasProcedure = true;
 				if (SpecialCodeSet.ContainsKey(item.Column14)) hasSpecial = true;
 			}
