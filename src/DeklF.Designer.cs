@@ -37,7 +37,7 @@ namespace istat
 
                 string email_;
                 if (email.Text != "")
-                    email_ = " Email=\"" + email.Text + "\"";
+                    email_ = " Email=\"" + System.Security.SecurityElement.Escape(email.Text) + "\"";
                 else
                     email_ = "";
 

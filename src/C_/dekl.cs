@@ -459,6 +459,11 @@ namespace istat
             if (f == DialogResult.Yes)
                 if (openCSVDlg.ShowDialog() == DialogResult.OK)
                 {
+                    formKreatotImportu kreator = new formKreatotImportu();
+                    kreator.Plik = openCSVDlg.FileName;
+                    if (kreator.ShowDialog() != DialogResult.OK)
+                        return;
+
                     HasChanges = true;
                     Towary.Clear();
                     Tab.SelectedIndex = 0;
@@ -483,10 +488,6 @@ namespace istat
                     progressBar.Maximum = 1000;
                     progressBar.Value = 0;
                     progressBar.Visible = true;
-
-                    formKreatotImportu kreator = new formKreatotImportu();
-                    kreator.Plik = openCSVDlg.FileName;
-                    kreator.ShowDialog();
 
                     Encoding enc = Encoding.GetEncoding(kreator.Kodowanie);
 

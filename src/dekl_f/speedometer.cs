@@ -163,9 +163,9 @@ namespace istat
 
             if (podpis)
             {
-                certForm certificateDialog = new certForm();
-                if (certificateDialog.ShowDialog() != DialogResult.OK)
-                    return false;
+                using (certForm certificateDialog = new certForm())
+                    if (certificateDialog.ShowDialog() != DialogResult.OK)
+                        return false;
 
                 XadesSignedXml signedXml = new XadesSignedXml(document);
                 try
@@ -210,7 +210,6 @@ namespace istat
                         MessageBox.Show("Error occured: " + ex.Message);
                     return false;
                 }
-                certificateDialog.Dispose();
             }
 
             string month = "0" + PeriodMonth.Value.ToString();
