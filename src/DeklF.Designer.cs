@@ -11,9 +11,7 @@ namespace istat
     {
         XmlDocument genXMList(TowaryC Z)
         {
-            Bledy bledy = new Bledy();
-
-            bledy = ValidateHeader();
+            Bledy bledy = ValidateHeader();
             if (!zerowa.Checked)
                 bledy.AddRange(ValidateGoods(Towary));
 
@@ -396,9 +394,7 @@ namespace istat
             Tab.Focus();
             if (!lastSuccesfulValidation) return;
 
-            Bledy bledy = new Bledy();
-
-            bledy = ValidateHeader();
+            Bledy bledy = ValidateHeader();
             if (!zerowa.Checked)
                 bledy.AddRange(ValidateGoods(Towary));
 
@@ -554,7 +550,7 @@ namespace istat
         {
             try
             {
-                Decimal ind = Decimal.Parse("0" + SupplementaryQuantity.Text);
+                Decimal.Parse("0" + SupplementaryQuantity.Text);
             }
             catch (Exception)
             {
@@ -586,7 +582,7 @@ namespace istat
         {
             try
             {
-                Decimal ind = Decimal.Parse("0" + NetMass.Text);
+                Decimal.Parse("0" + NetMass.Text);
             }
             catch (Exception)
             {
@@ -623,7 +619,7 @@ namespace istat
             try
             {
 
-                Decimal ind = Decimal.Parse("0" + InvoiceValue.Text);
+                Decimal.Parse("0" + InvoiceValue.Text);
             }
             catch (Exception)
             {
@@ -660,7 +656,7 @@ namespace istat
         {
             try
             {
-                Decimal ind = Decimal.Parse("0" + StatisticalValue.Text);
+                Decimal.Parse("0" + StatisticalValue.Text);
             }
             catch (Exception)
             {

@@ -379,7 +379,7 @@ namespace istat
 			if (korekta & Tab.SelectedIndex == 2) Tab.SelectedIndex = 1;
 			else if (Tab.SelectedIndex == 2)
 			{
-				Bledy errors = new Bledy();
+				Bledy errors;
 				if (typDekl_P.Checked | typDekl_W.Checked)
 				{
 					errors = ValidateGoods(Towary);

@@ -66,7 +66,7 @@ namespace istat
 			if (!isEmail2(ContactEmail.Text) & ContactEmail.Text != "") if (IsPolish) Bl.Dodaj(0, "P21", "Pole \"E-mail\" jest niepoprawne"); else Bl.Dodaj(0, "P21", "The field \"E-mail\" is not a valid e-mail address");
 			try
 			{
-				DateTime q = DateTime.Parse(Data.Text);
+				DateTime.Parse(Data.Text);
 			}
 			catch (Exception)
 			{
@@ -126,7 +126,7 @@ namespace istat
         public Bledy ValidateGoods(TowaryC towary)
 		{
 			Bledy Bl = new Bledy();
-			Towar twr = new Towar();
+			Towar twr;
 			progressBar.Maximum = towary.Count;
 			progressBar.Value = 0;
             progressBar.Visible = true;
@@ -242,10 +242,9 @@ namespace istat
                     if (typDekl_W.Checked & twr.Column22 != "" & ((twr.Column14 == "99312400" | twr.Column14 == "99312700" | twr.Column14 == "99319900") & twr.Column11 == "QV" | (twr.Column14 == "99302400" | twr.Column14 == "99302700" | twr.Column14 == "99339900") & twr.Column11 == "QR"))
                         if (IsPolish) Bl.Dodaj(n + 1, "P22", "Dla podanego kodu CN i kraju wysyłki, wartość w polu 22 musi być pusta"); else Bl.Dodaj(n + 1, "P22", "For given CN code and export country, value in the field 22 must be empty");
                     //np - Liczbowe:
-                    decimal bd;
                     try
                     {
-                        bd = decimal.Parse("0" + twr.Column18);
+                        decimal.Parse("0" + twr.Column18);
                     }
                     catch (Exception)
                     {
@@ -254,7 +253,7 @@ namespace istat
                     }
                     try
                     {
-                        bd = decimal.Parse("0" + twr.Column17);
+                        decimal.Parse("0" + twr.Column17);
                     }
                     catch (Exception)
                     {
@@ -263,7 +262,7 @@ namespace istat
                     }
                     try
                     {
-                        bd = decimal.Parse("0" + twr.Column19);
+                        decimal.Parse("0" + twr.Column19);
                     }
                     catch (Exception)
                     {
@@ -272,7 +271,7 @@ namespace istat
                     }
                     try
                     {
-                        bd = decimal.Parse("0" + twr.Column20);
+                        decimal.Parse("0" + twr.Column20);
                     }
                     catch (Exception)
                     {
@@ -367,10 +366,8 @@ namespace istat
 			{
 				doc.Load(inidir + "/slowniki/slownik" + plik + ".xml");
 				sl.Clear();
-				DictionaryRecord ps;
 				foreach (XmlNode dr in doc.DocumentElement.ChildNodes)
 				{
-					ps = new DictionaryRecord();
                     if ( plik != "063" && plik != "187" && plik != "188"  && plik != "189" && plik != "190" && plik != "191")
                         if (IsPolish)
                             sl.Add(dr.Attributes[0].Value, dr.Attributes[0].Value + " - " + dr.Attributes["Opis"].Value);

@@ -331,7 +331,7 @@ namespace istat
                     opis = "";
                 }
             }
-            catch (Exception rr)
+            catch (Exception)
             {
                 unit = "";
             }
@@ -354,7 +354,7 @@ namespace istat
                 if (taryfaTree.SelectedNode.Nodes.Count == 0)
                     ok();
             }
-            catch (Exception rr)
+            catch (Exception)
             {
             }
         }

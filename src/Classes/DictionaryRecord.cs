@@ -1,6 +1,0 @@
-namespace istat
-{
-    public class DictionaryRecord
-    {
-    }
-}
