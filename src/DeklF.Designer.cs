@@ -73,7 +73,7 @@ namespace istat
 
                 a = doc.CreateAttribute("LacznaWartoscFaktur"); a.Value = totalAmountBox.Text; if (!korekta) if (!zerowa.Checked) D.Attributes.Append(a);
 
-                a = doc.CreateAttribute("LacznaWartoscStatystyczna"); a.Value = totalSurchargeBox.Text; if (a.Value != "-") if (!korekta) if (!zerowa.Checked) D.Attributes.Append(a);
+                a = doc.CreateAttribute("LacznaWartoscStatystyczna"); a.Value = totalStatisticalValueBox.Text; if (a.Value != "-") if (!korekta) if (!zerowa.Checked) D.Attributes.Append(a);
 
                 a = doc.CreateAttribute("LacznaLiczbaPozycji"); a.Value = lineCountBox.Text;
 
@@ -489,9 +489,9 @@ namespace istat
             }
 
             if (typDekl_P.Checked)
-                totalSurchargeBox.Enabled = true;
+                totalStatisticalValueBox.Enabled = true;
             else
-                totalSurchargeBox.Enabled = false;
+                totalStatisticalValueBox.Enabled = false;
 
             if (typDekl_P.Checked)
                 secondaryCodeBox.Enabled = false;
@@ -536,7 +536,7 @@ namespace istat
 
             if (bindingSource.Count != 0) Towary[bindingSource.Position].Column14 = CommodityCode.Text;
 
-            if (!SpecialCodeSet.ContainsKey(CommodityCode.Text) & !NoSurchargeCodes.ContainsKey(CommodityCode.Text))
+            if (!StatisticalValueCodes.ContainsKey(CommodityCode.Text) & !NoStatisticalValueCodes.ContainsKey(CommodityCode.Text))
             {
                 GoodsDescription.Text = TF.opis;
                 GoodsDescription.Focus();
@@ -844,7 +844,7 @@ namespace istat
 
 
 
-                if (SpecialCodeSet.ContainsKey(Towary[bindingSource.Position].Column14) | ExceededProcedureCodes.ContainsKey(Towary[bindingSource.Position].Column13))
+                if (StatisticalValueCodes.ContainsKey(Towary[bindingSource.Position].Column14) | StatisticalValueTransactionTypes.ContainsKey(Towary[bindingSource.Position].Column13))
                     StatisticalValue.Enabled = true;
                 else
                     if (notExceededMenuItem.Checked)
@@ -1104,7 +1104,7 @@ namespace istat
             this.label39 = new System.Windows.Forms.Label();
             this.totalAmountBox = new System.Windows.Forms.TextBox();
             this.label40 = new System.Windows.Forms.Label();
-            this.totalSurchargeBox = new System.Windows.Forms.TextBox();
+            this.totalStatisticalValueBox = new System.Windows.Forms.TextBox();
             this.label41 = new System.Windows.Forms.Label();
             this.lineCountBox = new System.Windows.Forms.TextBox();
             this.otworzIstDlg = new System.Windows.Forms.OpenFileDialog();
@@ -1449,7 +1449,7 @@ namespace istat
             this.panel1.Controls.Add(this.label39);
             this.panel1.Controls.Add(this.totalAmountBox);
             this.panel1.Controls.Add(this.label40);
-            this.panel1.Controls.Add(this.totalSurchargeBox);
+            this.panel1.Controls.Add(this.totalStatisticalValueBox);
             this.panel1.Controls.Add(this.label41);
             this.panel1.Controls.Add(this.lineCountBox);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -2354,12 +2354,12 @@ namespace istat
             this.label40.AutoSize = true;
             this.label40.Text = "7. Łączna wartość statystyczna";
             // 
-            // totalSurchargeBox
+            // totalStatisticalValueBox
             // 
-            this.totalSurchargeBox.Location = new System.Drawing.Point(200, 22);
-            this.totalSurchargeBox.Name = "totalSurchargeBox";
-            this.totalSurchargeBox.Size = new System.Drawing.Size(150, 20);
-            this.totalSurchargeBox.ReadOnly = true;
+            this.totalStatisticalValueBox.Location = new System.Drawing.Point(200, 22);
+            this.totalStatisticalValueBox.Name = "totalStatisticalValueBox";
+            this.totalStatisticalValueBox.Size = new System.Drawing.Size(150, 20);
+            this.totalStatisticalValueBox.ReadOnly = true;
             // 
             // label41
             // 
@@ -2593,7 +2593,7 @@ namespace istat
         private System.Windows.Forms.Label label39;
         private System.Windows.Forms.TextBox totalAmountBox;
         private System.Windows.Forms.Label label40;
-        private System.Windows.Forms.TextBox totalSurchargeBox;
+        private System.Windows.Forms.TextBox totalStatisticalValueBox;
         private System.Windows.Forms.Label label41;
         private System.Windows.Forms.TextBox lineCountBox;
         private System.Windows.Forms.OpenFileDialog otworzIstDlg;

@@ -11,7 +11,7 @@ namespace istat
 			if (OfficeCode.Text != "")
 			{
 				if (OfficeCode.Text.Length > 5)
-					if (!SixDigitCodes.ContainsKey(OfficeCode.Text.ToUpper().Substring(0, 6))) e.Cancel = true;
+					if (!OfficeCodes.ContainsKey(OfficeCode.Text.ToUpper().Substring(0, 6))) e.Cancel = true;
 				if (OfficeCode.Text.Length < 6) e.Cancel = true;
 			}
 			if (e.Cancel)
@@ -355,17 +355,17 @@ namespace istat
 				string description = "";
 				CheckCnCode(item.Column14, ref unit, ref description);
 				if (unit != "") item.Column18 = decimal.Round(quantity, 0).ToString(); else item.Column18 = "-";
-				if (!NoStatisticalValueCodes.ContainsKey(item.Column14)) item.Column19 = decimal.Round(invoice, 0).ToString(); else item.Column19 = "-";
-				if ((exceededMenuItem.Checked | ExceededProcedureCodes.ContainsKey(item.Column13) | SpecialCodeSet.ContainsKey(item.Column14)) & !NoSurchargeCodes.ContainsKey(item.Column14)) item.Column20 = decimal.Round(statistical, 0).ToString(); else item.Column20 = "-";
+				if (!NoInvoiceValueCodes.ContainsKey(item.Column14)) item.Column19 = decimal.Round(invoice, 0).ToString(); else item.Column19 = "-";
+				if ((exceededMenuItem.Checked | StatisticalValueTransactionTypes.ContainsKey(item.Column13) | StatisticalValueCodes.ContainsKey(item.Column14)) & !NoStatisticalValueCodes.ContainsKey(item.Column14)) item.Column20 = decimal.Round(statistical, 0).ToString(); else item.Column20 = "-";
 				item.scalanie = mergeInfo;
 				DeklTow.Add(item);
 				totalInvoice += decimal.Round(invoice, 0);
 				if (item.Column20 != "-") totalStatistical += decimal.Round(statistical, 0);
-				if (ExceededProcedureCodes.ContainsKey(item.Column13)) hasProcedure = true;
-				if (SpecialCodeSet.ContainsKey(item.Column14)) hasSpecial = true;
+				if (StatisticalValueTransactionTypes.ContainsKey(item.Column13)) hasProcedure = true;
+				if (StatisticalValueCodes.ContainsKey(item.Column14)) hasSpecial = true;
 			}
 			totalAmountBox.Text = totalInvoice.ToString();
-			if (exceededMenuItem.Checked | hasProcedure | hasSpecial) totalSurchargeBox.Text = totalStatistical.ToString(); else totalSurchargeBox.Text = "-";
+			if (exceededMenuItem.Checked | hasProcedure | hasSpecial) totalStatisticalValueBox.Text = totalStatistical.ToString(); else totalStatisticalValueBox.Text = "-";
 			lineCountBox.Text = lineCount.ToString();
 		}
 

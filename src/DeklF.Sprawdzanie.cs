@@ -192,15 +192,15 @@ namespace istat
                     if (jm != "" & twr.Column18 == "")
                         if (IsPolish) Bl.Dodaj(n + 1, "P18", "Dla kodu towarowego " + twr.Column14 + " należy podać uzup. jedn. miary"); else Bl.Dodaj(n + 1, "P18", "If tariff code is " + twr.Column14 + ", the supplementary unit measure must be filled");
 
-                    if (NoStatisticalValueCodes.ContainsKey(twr.Column14) & twr.Column19 != "") if (IsPolish) Bl.Dodaj(n + 1, "P19", "Dla kodu towarowego " + twr.Column14 + " nie podaje się wartości faktury"); else Bl.Dodaj(n + 1, "P19", "If tariff code is " + twr.Column14 + ", the value of invoice must be empty");
-                    if (twr.Column19 == "" & !NoStatisticalValueCodes.ContainsKey(twr.Column14)) if (IsPolish) Bl.Dodaj(n + 1, "P19", "Pole 19 nie może być puste"); else Bl.Dodaj(n + 1, "P19", "The field number 19 can not be empty");
+                    if (NoInvoiceValueCodes.ContainsKey(twr.Column14) & twr.Column19 != "") if (IsPolish) Bl.Dodaj(n + 1, "P19", "Dla kodu towarowego " + twr.Column14 + " nie podaje się wartości faktury"); else Bl.Dodaj(n + 1, "P19", "If tariff code is " + twr.Column14 + ", the value of invoice must be empty");
+                    if (twr.Column19 == "" & !NoInvoiceValueCodes.ContainsKey(twr.Column14)) if (IsPolish) Bl.Dodaj(n + 1, "P19", "Pole 19 nie może być puste"); else Bl.Dodaj(n + 1, "P19", "The field number 19 can not be empty");
                     //P20
-                    if (NoSurchargeCodes.ContainsKey(twr.Column14) & twr.Column20 != "") if (IsPolish) Bl.Dodaj(n + 1, "P20", "Dla kodu towarowego " + twr.Column14 + " nie podaje się wartosci statyst."); else Bl.Dodaj(n + 1, "P20", "If tariff code is " + twr.Column14 + ", the statistical value must be empty");
+                    if (NoStatisticalValueCodes.ContainsKey(twr.Column14) & twr.Column20 != "") if (IsPolish) Bl.Dodaj(n + 1, "P20", "Dla kodu towarowego " + twr.Column14 + " nie podaje się wartosci statyst."); else Bl.Dodaj(n + 1, "P20", "If tariff code is " + twr.Column14 + ", the statistical value must be empty");
                     else
-                      if (exceededMenuItem.Checked & twr.Column20 == "" & !NoSurchargeCodes.ContainsKey(twr.Column14)) if (IsPolish) Bl.Dodaj(n + 1, "P20", "W przypadku ustawienia progu statystycznego podmiotu na szczegółowy pole 20 nie może być puste "); else Bl.Dodaj(n + 1, "P20", "If the statistical threshold is set as 'Detailed', the field number 20 can not be empty");
+                      if (exceededMenuItem.Checked & twr.Column20 == "" & !NoStatisticalValueCodes.ContainsKey(twr.Column14)) if (IsPolish) Bl.Dodaj(n + 1, "P20", "W przypadku ustawienia progu statystycznego podmiotu na szczegółowy pole 20 nie może być puste "); else Bl.Dodaj(n + 1, "P20", "If the statistical threshold is set as 'Detailed', the field number 20 can not be empty");
 
-                    if (SpecialCodeSet.ContainsKey(twr.Column14) & twr.Column20 == "") if (IsPolish) Bl.Dodaj(n + 1, "P20", "Dla kodu towarowego " + twr.Column14 + " wartosć statyst. jest wymagana"); else Bl.Dodaj(n + 1, "P20", "If tariff code is " + twr.Column14 + ", the statistical value must be filled");
-                    if (ExceededProcedureCodes.ContainsKey(twr.Column13) & twr.Column20 == "") if (IsPolish) Bl.Dodaj(n + 1, "P20", "Dla rodzaju transakcji " + twr.Column13 + " wartość statyst.jest wymagana "); else Bl.Dodaj(n + 1, "P20", "If type of transaction is " + twr.Column13 + ", the statistical value must be filled");
+                    if (StatisticalValueCodes.ContainsKey(twr.Column14) & twr.Column20 == "") if (IsPolish) Bl.Dodaj(n + 1, "P20", "Dla kodu towarowego " + twr.Column14 + " wartosć statyst. jest wymagana"); else Bl.Dodaj(n + 1, "P20", "If tariff code is " + twr.Column14 + ", the statistical value must be filled");
+                    if (StatisticalValueTransactionTypes.ContainsKey(twr.Column13) & twr.Column20 == "") if (IsPolish) Bl.Dodaj(n + 1, "P20", "Dla rodzaju transakcji " + twr.Column13 + " wartość statyst.jest wymagana "); else Bl.Dodaj(n + 1, "P20", "If type of transaction is " + twr.Column13 + ", the statistical value must be filled");
 
                     //p22
 

@@ -30,12 +30,12 @@ namespace istat
         Dictionary<string, string> transactionTypeDictionary = new Dictionary<string, string>();
         Dictionary<string, string> field15Dictionary = new Dictionary<string, string>();
         Dictionary<string, string> originCountryDictionary = new Dictionary<string, string>();
-        Dictionary<string, string> SixDigitCodes = new Dictionary<string, string>();
-        Dictionary<string, string> SpecialCodeSet = new Dictionary<string, string>();
-        Dictionary<string, string> NoSurchargeCodes = new Dictionary<string, string>();
-        Dictionary<string, string> NoValueCodes = new Dictionary<string, string>();
+        Dictionary<string, string> OfficeCodes = new Dictionary<string, string>();
+        Dictionary<string, string> StatisticalValueCodes = new Dictionary<string, string>();
         Dictionary<string, string> NoStatisticalValueCodes = new Dictionary<string, string>();
-        Dictionary<string, string> ExceededProcedureCodes = new Dictionary<string, string>();
+        Dictionary<string, string> NoValueCodes = new Dictionary<string, string>();
+        Dictionary<string, string> NoInvoiceValueCodes = new Dictionary<string, string>();
+        Dictionary<string, string> StatisticalValueTransactionTypes = new Dictionary<string, string>();
 
         public DeklF()
         {
@@ -53,17 +53,17 @@ namespace istat
             sl_plik2sl("012", incotermDictionary);
             sl_plik2sl("015", field15Dictionary);
             sl_plik2sl("016", originCountryDictionary);
-            sl_plik2sl("063", SixDigitCodes);
-            sl_plik2sl("187", SpecialCodeSet);
-            sl_plik2sl("188", NoSurchargeCodes);
+            sl_plik2sl("063", OfficeCodes);
+            sl_plik2sl("187", StatisticalValueCodes);
+            sl_plik2sl("188", NoStatisticalValueCodes);
             sl_plik2sl("189", NoValueCodes);
-            sl_plik2sl("190", NoStatisticalValueCodes);
-            sl_plik2sl("191", ExceededProcedureCodes);
+            sl_plik2sl("190", NoInvoiceValueCodes);
+            sl_plik2sl("191", StatisticalValueTransactionTypes);
             FillComboFromDictionary(countryDictionary, DestinationCountry);
             FillComboFromDictionary(incotermDictionary, DeliveryTerms);
             FillComboFromDictionary(field15Dictionary, TransportMode);
             FillComboFromDictionary(originCountryDictionary, OriginCountry);
-            FillComboFromDictionary(SixDigitCodes, OfficeCode);
+            FillComboFromDictionary(OfficeCodes, OfficeCode);
             HasChanges = false;
             nowyToolStripMenuItem_Click(this, EventArgs.Empty);
         }
@@ -101,7 +101,7 @@ namespace istat
                 anulowanieCb.Checked = t.anulowanie;
                 rbNotatki.Text = t.notatki;
                 SupplementaryQuantity.Enabled = jm != "" | t.Column14 == "";
-                StatisticalValue.Enabled = exceededMenuItem.Checked | SpecialCodeSet.ContainsKey(t.Column14) | ExceededProcedureCodes.ContainsKey(t.Column13);
+                StatisticalValue.Enabled = exceededMenuItem.Checked | StatisticalValueCodes.ContainsKey(t.Column14) | StatisticalValueTransactionTypes.ContainsKey(t.Column13);
             }
             else
             {
@@ -347,7 +347,7 @@ namespace istat
             g.DrawRectangle(grayPen, x + 300, y + 120 + 140, 260, 25);
             if (pierwsza_str)
             {
-                if (!korekta) g.DrawString(totalSurchargeBox.Text, fnt5, Brushes.Black, (float)(x + 5 + 300), (float)(y + 120 + 129 + 15));
+                if (!korekta) g.DrawString(totalStatisticalValueBox.Text, fnt5, Brushes.Black, (float)(x + 5 + 300), (float)(y + 120 + 129 + 15));
             }
             g.DrawString("8. Łączna liczba pozycji", fnt1, Brushes.Black, (float)(x + 5 + 600), (float)(y + 120 + 129));
             g.DrawRectangle(grayPen, x + 600, y + 120 + 140, 120, 25);

@@ -176,7 +176,7 @@ namespace istat.Tests
             Assert.Equal("-", zgloszone[0].Column15);
             Assert.Equal("-", zgloszone[1].Column18);
             Assert.Equal("10501", Pole<Control>(f, "totalAmountBox").Text);
-            Assert.Equal("-", Pole<Control>(f, "totalSurchargeBox").Text);
+            Assert.Equal("-", Pole<Control>(f, "totalStatisticalValueBox").Text);
             Assert.Equal("2", Pole<Control>(f, "lineCountBox").Text);
             Assert.Equal(2, Pole<DataGridView>(f, "declaredGoodsGrid").Rows.Count);
             Dane.Zamknij(f);
