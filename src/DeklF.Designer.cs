@@ -89,35 +89,35 @@ namespace istat
 
                 XmlElement P = doc.CreateElement("PodmiotZobowiazany", doc.DocumentElement.NamespaceURI);
 
-                a = doc.CreateAttribute("Nazwa"); a.Value = SenderName.Text; P.Attributes.Append(a);
+                a = doc.CreateAttribute("Nazwa"); a.Value = ObligedPartyName.Text; P.Attributes.Append(a);
 
-                a = doc.CreateAttribute("UlicaNumer"); a.Value = SenderStreet.Text; P.Attributes.Append(a);
+                a = doc.CreateAttribute("UlicaNumer"); a.Value = ObligedPartyStreet.Text; P.Attributes.Append(a);
 
-                a = doc.CreateAttribute("KodPocztowy"); a.Value = SenderPostalCode.Text; P.Attributes.Append(a);
+                a = doc.CreateAttribute("KodPocztowy"); a.Value = ObligedPartyPostalCode.Text; P.Attributes.Append(a);
 
-                a = doc.CreateAttribute("Miejscowosc"); a.Value = SenderCity.Text; P.Attributes.Append(a);
+                a = doc.CreateAttribute("Miejscowosc"); a.Value = ObligedPartyCity.Text; P.Attributes.Append(a);
 
-                a = doc.CreateAttribute("Nip"); a.Value = SenderTaxId.Text; P.Attributes.Append(a);
+                a = doc.CreateAttribute("Nip"); a.Value = ObligedPartyTaxId.Text; P.Attributes.Append(a);
 
-                a = doc.CreateAttribute("Regon"); a.Value = SenderRegon.Text; if (SenderRegon.Text != "") P.Attributes.Append(a);
+                a = doc.CreateAttribute("Regon"); a.Value = ObligedPartyRegon.Text; if (ObligedPartyRegon.Text != "") P.Attributes.Append(a);
 
                 D.AppendChild(P);
 
                 XmlElement Z1 = doc.CreateElement("Zglaszajacy", doc.DocumentElement.NamespaceURI);
 
-                a = doc.CreateAttribute("Nazwa"); a.Value = ReceiverName.Text; Z1.Attributes.Append(a);
+                a = doc.CreateAttribute("Nazwa"); a.Value = RepresentativeName.Text; Z1.Attributes.Append(a);
 
-                a = doc.CreateAttribute("UlicaNumer"); a.Value = ReceiverStreet.Text; Z1.Attributes.Append(a);
+                a = doc.CreateAttribute("UlicaNumer"); a.Value = RepresentativeStreet.Text; Z1.Attributes.Append(a);
 
-                a = doc.CreateAttribute("KodPocztowy"); a.Value = ReceiverPostalCode.Text; Z1.Attributes.Append(a);
+                a = doc.CreateAttribute("KodPocztowy"); a.Value = RepresentativePostalCode.Text; Z1.Attributes.Append(a);
 
-                a = doc.CreateAttribute("Miejscowosc"); a.Value = ReceiverCity.Text; Z1.Attributes.Append(a);
+                a = doc.CreateAttribute("Miejscowosc"); a.Value = RepresentativeCity.Text; Z1.Attributes.Append(a);
 
-                a = doc.CreateAttribute("Nip"); a.Value = ReceiverTaxId.Text; Z1.Attributes.Append(a);
+                a = doc.CreateAttribute("Nip"); a.Value = RepresentativeTaxId.Text; Z1.Attributes.Append(a);
 
-                a = doc.CreateAttribute("Regon"); a.Value = ReceiverRegon.Text; if (ReceiverRegon.Text != "") Z1.Attributes.Append(a);
+                a = doc.CreateAttribute("Regon"); a.Value = RepresentativeRegon.Text; if (RepresentativeRegon.Text != "") Z1.Attributes.Append(a);
 
-                if (ReceiverName.Text != "")
+                if (RepresentativeName.Text != "")
                     D.AppendChild(Z1);
 
 
@@ -269,17 +269,17 @@ namespace istat
 
             XmlElement P = doc.CreateElement("PodmiotZobowiazany", doc.DocumentElement.NamespaceURI);
 
-            a = doc.CreateAttribute("Nazwa"); a.Value = SenderName.Text; P.Attributes.Append(a);
+            a = doc.CreateAttribute("Nazwa"); a.Value = ObligedPartyName.Text; P.Attributes.Append(a);
 
-            a = doc.CreateAttribute("UlicaNumer"); a.Value = SenderStreet.Text; P.Attributes.Append(a);
+            a = doc.CreateAttribute("UlicaNumer"); a.Value = ObligedPartyStreet.Text; P.Attributes.Append(a);
 
-            a = doc.CreateAttribute("KodPocztowy"); a.Value = SenderPostalCode.Text; P.Attributes.Append(a);
+            a = doc.CreateAttribute("KodPocztowy"); a.Value = ObligedPartyPostalCode.Text; P.Attributes.Append(a);
 
-            a = doc.CreateAttribute("Miejscowosc"); a.Value = SenderCity.Text; P.Attributes.Append(a);
+            a = doc.CreateAttribute("Miejscowosc"); a.Value = ObligedPartyCity.Text; P.Attributes.Append(a);
 
-            a = doc.CreateAttribute("Nip"); a.Value = SenderTaxId.Text; P.Attributes.Append(a);
+            a = doc.CreateAttribute("Nip"); a.Value = ObligedPartyTaxId.Text; P.Attributes.Append(a);
 
-            a = doc.CreateAttribute("Regon"); a.Value = SenderRegon.Text; P.Attributes.Append(a);
+            a = doc.CreateAttribute("Regon"); a.Value = ObligedPartyRegon.Text; P.Attributes.Append(a);
 
             DZ.AppendChild(P);
 
@@ -287,17 +287,17 @@ namespace istat
 
             XmlElement P2 = doc.CreateElement("Zglaszajacy", doc.DocumentElement.NamespaceURI);
 
-            a = doc.CreateAttribute("Nazwa"); a.Value = ReceiverName.Text; P2.Attributes.Append(a);
+            a = doc.CreateAttribute("Nazwa"); a.Value = RepresentativeName.Text; P2.Attributes.Append(a);
 
-            a = doc.CreateAttribute("UlicaNumer"); a.Value = ReceiverStreet.Text; P2.Attributes.Append(a);
+            a = doc.CreateAttribute("UlicaNumer"); a.Value = RepresentativeStreet.Text; P2.Attributes.Append(a);
 
-            a = doc.CreateAttribute("KodPocztowy"); a.Value = ReceiverPostalCode.Text; P2.Attributes.Append(a);
+            a = doc.CreateAttribute("KodPocztowy"); a.Value = RepresentativePostalCode.Text; P2.Attributes.Append(a);
 
-            a = doc.CreateAttribute("Miejscowosc"); a.Value = ReceiverCity.Text; P2.Attributes.Append(a);
+            a = doc.CreateAttribute("Miejscowosc"); a.Value = RepresentativeCity.Text; P2.Attributes.Append(a);
 
-            a = doc.CreateAttribute("Nip"); a.Value = ReceiverTaxId.Text; P2.Attributes.Append(a);
+            a = doc.CreateAttribute("Nip"); a.Value = RepresentativeTaxId.Text; P2.Attributes.Append(a);
 
-            a = doc.CreateAttribute("Regon"); a.Value = ReceiverRegon.Text; P2.Attributes.Append(a);
+            a = doc.CreateAttribute("Regon"); a.Value = RepresentativeRegon.Text; P2.Attributes.Append(a);
 
             DZ.AppendChild(P2);
 
@@ -1028,31 +1028,31 @@ namespace istat
             this.zerowa = new System.Windows.Forms.CheckBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.label8 = new System.Windows.Forms.Label();
-            this.SenderName = new System.Windows.Forms.TextBox();
+            this.ObligedPartyName = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.SenderStreet = new System.Windows.Forms.TextBox();
+            this.ObligedPartyStreet = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
-            this.SenderPostalCode = new System.Windows.Forms.TextBox();
+            this.ObligedPartyPostalCode = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
-            this.SenderCity = new System.Windows.Forms.TextBox();
+            this.ObligedPartyCity = new System.Windows.Forms.TextBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.SenderTaxId = new System.Windows.Forms.TextBox();
+            this.ObligedPartyTaxId = new System.Windows.Forms.TextBox();
             this.label13 = new System.Windows.Forms.Label();
-            this.SenderRegon = new System.Windows.Forms.TextBox();
+            this.ObligedPartyRegon = new System.Windows.Forms.TextBox();
             this.regonZ = new System.Windows.Forms.CheckBox();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.label14 = new System.Windows.Forms.Label();
-            this.ReceiverName = new System.Windows.Forms.TextBox();
+            this.RepresentativeName = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
-            this.ReceiverStreet = new System.Windows.Forms.TextBox();
+            this.RepresentativeStreet = new System.Windows.Forms.TextBox();
             this.label16 = new System.Windows.Forms.Label();
-            this.ReceiverPostalCode = new System.Windows.Forms.MaskedTextBox();
+            this.RepresentativePostalCode = new System.Windows.Forms.MaskedTextBox();
             this.label17 = new System.Windows.Forms.Label();
-            this.ReceiverCity = new System.Windows.Forms.TextBox();
+            this.RepresentativeCity = new System.Windows.Forms.TextBox();
             this.label18 = new System.Windows.Forms.Label();
-            this.ReceiverTaxId = new System.Windows.Forms.TextBox();
+            this.RepresentativeTaxId = new System.Windows.Forms.TextBox();
             this.label20 = new System.Windows.Forms.Label();
-            this.ReceiverRegon = new System.Windows.Forms.TextBox();
+            this.RepresentativeRegon = new System.Windows.Forms.TextBox();
             this.regonP = new System.Windows.Forms.CheckBox();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.label21 = new System.Windows.Forms.Label();
@@ -1718,17 +1718,17 @@ namespace istat
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.label8);
-            this.groupBox4.Controls.Add(this.SenderName);
+            this.groupBox4.Controls.Add(this.ObligedPartyName);
             this.groupBox4.Controls.Add(this.label9);
-            this.groupBox4.Controls.Add(this.SenderStreet);
+            this.groupBox4.Controls.Add(this.ObligedPartyStreet);
             this.groupBox4.Controls.Add(this.label10);
-            this.groupBox4.Controls.Add(this.SenderPostalCode);
+            this.groupBox4.Controls.Add(this.ObligedPartyPostalCode);
             this.groupBox4.Controls.Add(this.label11);
-            this.groupBox4.Controls.Add(this.SenderCity);
+            this.groupBox4.Controls.Add(this.ObligedPartyCity);
             this.groupBox4.Controls.Add(this.label12);
-            this.groupBox4.Controls.Add(this.SenderTaxId);
+            this.groupBox4.Controls.Add(this.ObligedPartyTaxId);
             this.groupBox4.Controls.Add(this.label13);
-            this.groupBox4.Controls.Add(this.SenderRegon);
+            this.groupBox4.Controls.Add(this.ObligedPartyRegon);
             this.groupBox4.Controls.Add(this.regonZ);
             this.groupBox4.Location = new System.Drawing.Point(6, 160);
             this.groupBox4.Name = "groupBox4";
@@ -1742,12 +1742,12 @@ namespace istat
             this.label8.AutoSize = true;
             this.label8.Text = "Nazwa:";
             // 
-            // SenderName
+            // ObligedPartyName
             // 
-            this.SenderName.Location = new System.Drawing.Point(110, 19);
-            this.SenderName.Name = "SenderName";
-            this.SenderName.Size = new System.Drawing.Size(270, 20);
-            this.SenderName.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.ObligedPartyName.Location = new System.Drawing.Point(110, 19);
+            this.ObligedPartyName.Name = "ObligedPartyName";
+            this.ObligedPartyName.Size = new System.Drawing.Size(270, 20);
+            this.ObligedPartyName.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label9
             // 
@@ -1756,12 +1756,12 @@ namespace istat
             this.label9.AutoSize = true;
             this.label9.Text = "Ulica, nr domu:";
             // 
-            // SenderStreet
+            // ObligedPartyStreet
             // 
-            this.SenderStreet.Location = new System.Drawing.Point(110, 45);
-            this.SenderStreet.Name = "SenderStreet";
-            this.SenderStreet.Size = new System.Drawing.Size(270, 20);
-            this.SenderStreet.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.ObligedPartyStreet.Location = new System.Drawing.Point(110, 45);
+            this.ObligedPartyStreet.Name = "ObligedPartyStreet";
+            this.ObligedPartyStreet.Size = new System.Drawing.Size(270, 20);
+            this.ObligedPartyStreet.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label10
             // 
@@ -1770,12 +1770,12 @@ namespace istat
             this.label10.AutoSize = true;
             this.label10.Text = "Kod pocztowy:";
             // 
-            // SenderPostalCode
+            // ObligedPartyPostalCode
             // 
-            this.SenderPostalCode.Location = new System.Drawing.Point(110, 71);
-            this.SenderPostalCode.Name = "SenderPostalCode";
-            this.SenderPostalCode.Size = new System.Drawing.Size(60, 20);
-            this.SenderPostalCode.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.ObligedPartyPostalCode.Location = new System.Drawing.Point(110, 71);
+            this.ObligedPartyPostalCode.Name = "ObligedPartyPostalCode";
+            this.ObligedPartyPostalCode.Size = new System.Drawing.Size(60, 20);
+            this.ObligedPartyPostalCode.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label11
             // 
@@ -1784,12 +1784,12 @@ namespace istat
             this.label11.AutoSize = true;
             this.label11.Text = "Miejscowość:";
             // 
-            // SenderCity
+            // ObligedPartyCity
             // 
-            this.SenderCity.Location = new System.Drawing.Point(255, 71);
-            this.SenderCity.Name = "SenderCity";
-            this.SenderCity.Size = new System.Drawing.Size(125, 20);
-            this.SenderCity.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.ObligedPartyCity.Location = new System.Drawing.Point(255, 71);
+            this.ObligedPartyCity.Name = "ObligedPartyCity";
+            this.ObligedPartyCity.Size = new System.Drawing.Size(125, 20);
+            this.ObligedPartyCity.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label12
             // 
@@ -1798,12 +1798,12 @@ namespace istat
             this.label12.AutoSize = true;
             this.label12.Text = "NIP:";
             // 
-            // SenderTaxId
+            // ObligedPartyTaxId
             // 
-            this.SenderTaxId.Location = new System.Drawing.Point(110, 97);
-            this.SenderTaxId.Name = "SenderTaxId";
-            this.SenderTaxId.Size = new System.Drawing.Size(150, 20);
-            this.SenderTaxId.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.ObligedPartyTaxId.Location = new System.Drawing.Point(110, 97);
+            this.ObligedPartyTaxId.Name = "ObligedPartyTaxId";
+            this.ObligedPartyTaxId.Size = new System.Drawing.Size(150, 20);
+            this.ObligedPartyTaxId.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label13
             // 
@@ -1812,12 +1812,12 @@ namespace istat
             this.label13.AutoSize = true;
             this.label13.Text = "REGON:";
             // 
-            // SenderRegon
+            // ObligedPartyRegon
             // 
-            this.SenderRegon.Location = new System.Drawing.Point(110, 123);
-            this.SenderRegon.Name = "SenderRegon";
-            this.SenderRegon.Size = new System.Drawing.Size(150, 20);
-            this.SenderRegon.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.ObligedPartyRegon.Location = new System.Drawing.Point(110, 123);
+            this.ObligedPartyRegon.Name = "ObligedPartyRegon";
+            this.ObligedPartyRegon.Size = new System.Drawing.Size(150, 20);
+            this.ObligedPartyRegon.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // regonZ
             // 
@@ -1830,17 +1830,17 @@ namespace istat
             // groupBox5
             // 
             this.groupBox5.Controls.Add(this.label14);
-            this.groupBox5.Controls.Add(this.ReceiverName);
+            this.groupBox5.Controls.Add(this.RepresentativeName);
             this.groupBox5.Controls.Add(this.label15);
-            this.groupBox5.Controls.Add(this.ReceiverStreet);
+            this.groupBox5.Controls.Add(this.RepresentativeStreet);
             this.groupBox5.Controls.Add(this.label16);
-            this.groupBox5.Controls.Add(this.ReceiverPostalCode);
+            this.groupBox5.Controls.Add(this.RepresentativePostalCode);
             this.groupBox5.Controls.Add(this.label17);
-            this.groupBox5.Controls.Add(this.ReceiverCity);
+            this.groupBox5.Controls.Add(this.RepresentativeCity);
             this.groupBox5.Controls.Add(this.label18);
-            this.groupBox5.Controls.Add(this.ReceiverTaxId);
+            this.groupBox5.Controls.Add(this.RepresentativeTaxId);
             this.groupBox5.Controls.Add(this.label20);
-            this.groupBox5.Controls.Add(this.ReceiverRegon);
+            this.groupBox5.Controls.Add(this.RepresentativeRegon);
             this.groupBox5.Controls.Add(this.regonP);
             this.groupBox5.Location = new System.Drawing.Point(406, 160);
             this.groupBox5.Name = "groupBox5";
@@ -1854,12 +1854,12 @@ namespace istat
             this.label14.AutoSize = true;
             this.label14.Text = "Nazwa:";
             // 
-            // ReceiverName
+            // RepresentativeName
             // 
-            this.ReceiverName.Location = new System.Drawing.Point(110, 19);
-            this.ReceiverName.Name = "ReceiverName";
-            this.ReceiverName.Size = new System.Drawing.Size(270, 20);
-            this.ReceiverName.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.RepresentativeName.Location = new System.Drawing.Point(110, 19);
+            this.RepresentativeName.Name = "RepresentativeName";
+            this.RepresentativeName.Size = new System.Drawing.Size(270, 20);
+            this.RepresentativeName.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label15
             // 
@@ -1868,12 +1868,12 @@ namespace istat
             this.label15.AutoSize = true;
             this.label15.Text = "Ulica, nr domu:";
             // 
-            // ReceiverStreet
+            // RepresentativeStreet
             // 
-            this.ReceiverStreet.Location = new System.Drawing.Point(110, 45);
-            this.ReceiverStreet.Name = "ReceiverStreet";
-            this.ReceiverStreet.Size = new System.Drawing.Size(270, 20);
-            this.ReceiverStreet.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.RepresentativeStreet.Location = new System.Drawing.Point(110, 45);
+            this.RepresentativeStreet.Name = "RepresentativeStreet";
+            this.RepresentativeStreet.Size = new System.Drawing.Size(270, 20);
+            this.RepresentativeStreet.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label16
             // 
@@ -1882,14 +1882,14 @@ namespace istat
             this.label16.AutoSize = true;
             this.label16.Text = "Kod pocztowy:";
             // 
-            // ReceiverPostalCode
+            // RepresentativePostalCode
             // 
-            this.ReceiverPostalCode.Location = new System.Drawing.Point(110, 71);
-            this.ReceiverPostalCode.Name = "ReceiverPostalCode";
-            this.ReceiverPostalCode.Size = new System.Drawing.Size(60, 20);
-            this.ReceiverPostalCode.Mask = "00-000";
-            this.ReceiverPostalCode.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
-            this.ReceiverPostalCode.Validating += new System.ComponentModel.CancelEventHandler(this.P4_5_Validating);
+            this.RepresentativePostalCode.Location = new System.Drawing.Point(110, 71);
+            this.RepresentativePostalCode.Name = "RepresentativePostalCode";
+            this.RepresentativePostalCode.Size = new System.Drawing.Size(60, 20);
+            this.RepresentativePostalCode.Mask = "00-000";
+            this.RepresentativePostalCode.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.RepresentativePostalCode.Validating += new System.ComponentModel.CancelEventHandler(this.P4_5_Validating);
             // 
             // label17
             // 
@@ -1898,12 +1898,12 @@ namespace istat
             this.label17.AutoSize = true;
             this.label17.Text = "Miejscowość:";
             // 
-            // ReceiverCity
+            // RepresentativeCity
             // 
-            this.ReceiverCity.Location = new System.Drawing.Point(255, 71);
-            this.ReceiverCity.Name = "ReceiverCity";
-            this.ReceiverCity.Size = new System.Drawing.Size(125, 20);
-            this.ReceiverCity.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.RepresentativeCity.Location = new System.Drawing.Point(255, 71);
+            this.RepresentativeCity.Name = "RepresentativeCity";
+            this.RepresentativeCity.Size = new System.Drawing.Size(125, 20);
+            this.RepresentativeCity.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label18
             // 
@@ -1912,12 +1912,12 @@ namespace istat
             this.label18.AutoSize = true;
             this.label18.Text = "NIP:";
             // 
-            // ReceiverTaxId
+            // RepresentativeTaxId
             // 
-            this.ReceiverTaxId.Location = new System.Drawing.Point(110, 97);
-            this.ReceiverTaxId.Name = "ReceiverTaxId";
-            this.ReceiverTaxId.Size = new System.Drawing.Size(150, 20);
-            this.ReceiverTaxId.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.RepresentativeTaxId.Location = new System.Drawing.Point(110, 97);
+            this.RepresentativeTaxId.Name = "RepresentativeTaxId";
+            this.RepresentativeTaxId.Size = new System.Drawing.Size(150, 20);
+            this.RepresentativeTaxId.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // label20
             // 
@@ -1926,12 +1926,12 @@ namespace istat
             this.label20.AutoSize = true;
             this.label20.Text = "REGON:";
             // 
-            // ReceiverRegon
+            // RepresentativeRegon
             // 
-            this.ReceiverRegon.Location = new System.Drawing.Point(110, 123);
-            this.ReceiverRegon.Name = "ReceiverRegon";
-            this.ReceiverRegon.Size = new System.Drawing.Size(150, 20);
-            this.ReceiverRegon.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.RepresentativeRegon.Location = new System.Drawing.Point(110, 123);
+            this.RepresentativeRegon.Name = "RepresentativeRegon";
+            this.RepresentativeRegon.Size = new System.Drawing.Size(150, 20);
+            this.RepresentativeRegon.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
             // 
             // regonP
             // 
@@ -2517,31 +2517,31 @@ namespace istat
         private System.Windows.Forms.CheckBox zerowa;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.TextBox SenderName;
+        private System.Windows.Forms.TextBox ObligedPartyName;
         private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.TextBox SenderStreet;
+        private System.Windows.Forms.TextBox ObligedPartyStreet;
         private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.TextBox SenderPostalCode;
+        private System.Windows.Forms.TextBox ObligedPartyPostalCode;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.TextBox SenderCity;
+        private System.Windows.Forms.TextBox ObligedPartyCity;
         private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.TextBox SenderTaxId;
+        private System.Windows.Forms.TextBox ObligedPartyTaxId;
         private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.TextBox SenderRegon;
+        private System.Windows.Forms.TextBox ObligedPartyRegon;
         private System.Windows.Forms.CheckBox regonZ;
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.TextBox ReceiverName;
+        private System.Windows.Forms.TextBox RepresentativeName;
         private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.TextBox ReceiverStreet;
+        private System.Windows.Forms.TextBox RepresentativeStreet;
         private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.MaskedTextBox ReceiverPostalCode;
+        private System.Windows.Forms.MaskedTextBox RepresentativePostalCode;
         private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.TextBox ReceiverCity;
+        private System.Windows.Forms.TextBox RepresentativeCity;
         private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.TextBox ReceiverTaxId;
+        private System.Windows.Forms.TextBox RepresentativeTaxId;
         private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.TextBox ReceiverRegon;
+        private System.Windows.Forms.TextBox RepresentativeRegon;
         private System.Windows.Forms.CheckBox regonP;
         private System.Windows.Forms.GroupBox groupBox6;
         private System.Windows.Forms.Label label21;

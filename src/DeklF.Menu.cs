@@ -102,15 +102,15 @@ namespace istat
                                     Miejscowosc.Text = xml.DocumentElement.ChildNodes[0].Attributes["Miejscowosc"].Value;
                                     Data.Text = xml.DocumentElement.ChildNodes[0].Attributes["Data"].Value;
 
-                                    SenderName.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nazwa"].Value;
-                                    SenderStreet.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["UlicaNumer"].Value;
-                                    SenderPostalCode.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["KodPocztowy"].Value;
-                                    SenderCity.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Miejscowosc"].Value;
-                                    SenderTaxId.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nip"].Value;
+                                    ObligedPartyName.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nazwa"].Value;
+                                    ObligedPartyStreet.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["UlicaNumer"].Value;
+                                    ObligedPartyPostalCode.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["KodPocztowy"].Value;
+                                    ObligedPartyCity.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Miejscowosc"].Value;
+                                    ObligedPartyTaxId.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nip"].Value;
                                     try
                                     {
-                                        SenderRegon.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Regon"].Value;
-                                        regonZ.Checked = SenderRegon.Text == "" ? true : false;
+                                        ObligedPartyRegon.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Regon"].Value;
+                                        regonZ.Checked = ObligedPartyRegon.Text == "" ? true : false;
                                     }
                                     catch (Exception)
                                     {
@@ -119,15 +119,15 @@ namespace istat
 
                                     try
                                     {
-                                        ReceiverName.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nazwa"].Value;
-                                        ReceiverStreet.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["UlicaNumer"].Value;
-                                        ReceiverPostalCode.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["KodPocztowy"].Value;
-                                        ReceiverCity.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Miejscowosc"].Value;
-                                        ReceiverTaxId.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nip"].Value;
+                                        RepresentativeName.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nazwa"].Value;
+                                        RepresentativeStreet.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["UlicaNumer"].Value;
+                                        RepresentativePostalCode.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["KodPocztowy"].Value;
+                                        RepresentativeCity.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Miejscowosc"].Value;
+                                        RepresentativeTaxId.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nip"].Value;
                                         try
                                         {
-                                            ReceiverRegon.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Regon"].Value;
-                                            regonP.Checked = ReceiverRegon.Text == "" ? true : false;
+                                            RepresentativeRegon.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Regon"].Value;
+                                            regonP.Checked = RepresentativeRegon.Text == "" ? true : false;
                                         }
                                         catch (Exception)
                                         {
@@ -395,18 +395,18 @@ namespace istat
 
                         ustawienia.DocumentElement.Attributes["Email"].Value = email.Text;
                         ustawienia.DocumentElement.ChildNodes[0].Attributes["Miejscowosc"].Value = Miejscowosc.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nazwa"].Value = SenderName.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["UlicaNumer"].Value = SenderStreet.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["KodPocztowy"].Value = SenderPostalCode.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Miejscowosc"].Value = SenderCity.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nip"].Value = SenderTaxId.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Regon"].Value = SenderRegon.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nazwa"].Value = ReceiverName.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["UlicaNumer"].Value = ReceiverStreet.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["KodPocztowy"].Value = ReceiverPostalCode.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Miejscowosc"].Value = ReceiverCity.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nip"].Value = ReceiverTaxId.Text;
-                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Regon"].Value = ReceiverRegon.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nazwa"].Value = ObligedPartyName.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["UlicaNumer"].Value = ObligedPartyStreet.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["KodPocztowy"].Value = ObligedPartyPostalCode.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Miejscowosc"].Value = ObligedPartyCity.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Nip"].Value = ObligedPartyTaxId.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Regon"].Value = ObligedPartyRegon.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nazwa"].Value = RepresentativeName.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["UlicaNumer"].Value = RepresentativeStreet.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["KodPocztowy"].Value = RepresentativePostalCode.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Miejscowosc"].Value = RepresentativeCity.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Nip"].Value = RepresentativeTaxId.Text;
+                        ustawienia.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Regon"].Value = RepresentativeRegon.Text;
                         ustawienia.DocumentElement.ChildNodes[0].ChildNodes[ustawienia.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["NazwiskoImie"].Value = ContactName.Text;
                         ustawienia.DocumentElement.ChildNodes[0].ChildNodes[ustawienia.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["Telefon"].Value = ContactPhone.Text;
                         ustawienia.DocumentElement.ChildNodes[0].ChildNodes[ustawienia.DocumentElement.ChildNodes[0].ChildNodes.Count - 1].Attributes["Faks"].Value = ContactFax.Text;

@@ -463,23 +463,23 @@ namespace istat
 
         private void wczytaj_podmioty(XmlNode declaration)
         {
-            XmlNode senderNode = declaration.ChildNodes[0];
-            SenderName.Text = senderNode.Attributes["Nazwa"].Value;
-            SenderStreet.Text = senderNode.Attributes["UlicaNumer"].Value;
-            SenderPostalCode.Text = senderNode.Attributes["KodPocztowy"].Value;
-            SenderCity.Text = senderNode.Attributes["Miejscowosc"].Value;
-            SenderTaxId.Text = senderNode.Attributes["Nip"].Value;
-            SenderRegon.Text = senderNode.Attributes["Regon"].Value;
-            regonZ.Checked = SenderRegon.Text == "";
+            XmlNode obligedPartyNode = declaration.ChildNodes[0];
+            ObligedPartyName.Text = obligedPartyNode.Attributes["Nazwa"].Value;
+            ObligedPartyStreet.Text = obligedPartyNode.Attributes["UlicaNumer"].Value;
+            ObligedPartyPostalCode.Text = obligedPartyNode.Attributes["KodPocztowy"].Value;
+            ObligedPartyCity.Text = obligedPartyNode.Attributes["Miejscowosc"].Value;
+            ObligedPartyTaxId.Text = obligedPartyNode.Attributes["Nip"].Value;
+            ObligedPartyRegon.Text = obligedPartyNode.Attributes["Regon"].Value;
+            regonZ.Checked = ObligedPartyRegon.Text == "";
 
-            XmlNode receiverNode = declaration.ChildNodes[1];
-            ReceiverName.Text = receiverNode.Attributes["Nazwa"].Value;
-            ReceiverStreet.Text = receiverNode.Attributes["UlicaNumer"].Value;
-            ReceiverPostalCode.Text = receiverNode.Attributes["KodPocztowy"].Value;
-            ReceiverCity.Text = receiverNode.Attributes["Miejscowosc"].Value;
-            ReceiverTaxId.Text = receiverNode.Attributes["Nip"].Value;
-            ReceiverRegon.Text = receiverNode.Attributes["Regon"].Value;
-            regonP.Checked = ReceiverRegon.Text == "";
+            XmlNode representativeNode = declaration.ChildNodes[1];
+            RepresentativeName.Text = representativeNode.Attributes["Nazwa"].Value;
+            RepresentativeStreet.Text = representativeNode.Attributes["UlicaNumer"].Value;
+            RepresentativePostalCode.Text = representativeNode.Attributes["KodPocztowy"].Value;
+            RepresentativeCity.Text = representativeNode.Attributes["Miejscowosc"].Value;
+            RepresentativeTaxId.Text = representativeNode.Attributes["Nip"].Value;
+            RepresentativeRegon.Text = representativeNode.Attributes["Regon"].Value;
+            regonP.Checked = RepresentativeRegon.Text == "";
 
             XmlNode contactNode = declaration.ChildNodes[declaration.ChildNodes.Count - 1];
             ContactName.Text = contactNode.Attributes["NazwiskoImie"].Value;

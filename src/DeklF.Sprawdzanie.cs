@@ -54,12 +54,12 @@ namespace istat
 					Bl.Dodaj(0, "P1", "The declaration number can not be empty");
 
 			if (OfficeCode.Text == "") if (IsPolish) Bl.Dodaj(0, "P3", "Kod izby celnej nie może byc pusty"); else Bl.Dodaj(0, "P3", "Customs Chamber code can not be empty");
-			if (SenderName.Text == "") if (IsPolish) Bl.Dodaj(0, "P4", "Nazwa nie może być pusta"); else Bl.Dodaj(0, "P4", "Name can not be empty");
-			if (SenderStreet.Text == "") if (IsPolish) Bl.Dodaj(0, "P4", "Pole \"Ulica, nr domu\" nie może byc puste"); else Bl.Dodaj(0, "P4", "The field \"Street, building number\" can not be empty");
-			if (SenderTaxId.Text == "") if (IsPolish) Bl.Dodaj(0, "P4", "NIP nie może byc pusty"); else Bl.Dodaj(0, "P4", "NIP (VAT) number can not be empty");
-			if ((!CheckNip(SenderTaxId.Text)) & SenderTaxId.Text != "") if (IsPolish) Bl.Dodaj(0, "P4", "Nieprawidłowy NIP"); else Bl.Dodaj(0, "P4", "Invalid NIP (VAT) number");
-			if (!CheckRegon(SenderRegon.Text) & SenderRegon.Text != "") if (IsPolish) Bl.Dodaj(0, "P4", "Nieprawidłowy REGON"); else Bl.Dodaj(0, "P4", "Invalid REGON number");
-			if (SenderCity.Text == "") if (IsPolish) Bl.Dodaj(0, "P4", "Pole \"Miejscowość\" nie może być puste"); else Bl.Dodaj(0, "P4", "The field \"Place\" can not be empty");
+			if (ObligedPartyName.Text == "") if (IsPolish) Bl.Dodaj(0, "P4", "Nazwa nie może być pusta"); else Bl.Dodaj(0, "P4", "Name can not be empty");
+			if (ObligedPartyStreet.Text == "") if (IsPolish) Bl.Dodaj(0, "P4", "Pole \"Ulica, nr domu\" nie może byc puste"); else Bl.Dodaj(0, "P4", "The field \"Street, building number\" can not be empty");
+			if (ObligedPartyTaxId.Text == "") if (IsPolish) Bl.Dodaj(0, "P4", "NIP nie może byc pusty"); else Bl.Dodaj(0, "P4", "NIP (VAT) number can not be empty");
+			if ((!CheckNip(ObligedPartyTaxId.Text)) & ObligedPartyTaxId.Text != "") if (IsPolish) Bl.Dodaj(0, "P4", "Nieprawidłowy NIP"); else Bl.Dodaj(0, "P4", "Invalid NIP (VAT) number");
+			if (!CheckRegon(ObligedPartyRegon.Text) & ObligedPartyRegon.Text != "") if (IsPolish) Bl.Dodaj(0, "P4", "Nieprawidłowy REGON"); else Bl.Dodaj(0, "P4", "Invalid REGON number");
+			if (ObligedPartyCity.Text == "") if (IsPolish) Bl.Dodaj(0, "P4", "Pole \"Miejscowość\" nie może być puste"); else Bl.Dodaj(0, "P4", "The field \"Place\" can not be empty");
 			if (ContactName.Text == "") if (IsPolish) Bl.Dodaj(0, "P21", "Imię i nazwisko wypełniającego nie może być puste"); else Bl.Dodaj(0, "P21", "Name can not be empty");
 			if (ContactPhone.Text == "") if (IsPolish) Bl.Dodaj(0, "P21", "Nr telefonu nie może być pusty"); else Bl.Dodaj(0, "P21", "The telephone number can not be empty");
 			if (Miejscowosc.Text == "") if (IsPolish) Bl.Dodaj(0, "-", "Pole \"Miejscowość\" nie może byc puste"); else Bl.Dodaj(0, "-", "The field \"Place\" can not be empty");
@@ -94,26 +94,26 @@ namespace istat
 				else
 					Bl.Dodaj(0, "-", "Not selected a type of declaration (Import/Export)");
 
-			if (SenderPostalCode.Text.Length == 0) if (IsPolish) Bl.Dodaj(0, "P4", "Kod pocztowy nie może być pusty"); else Bl.Dodaj(0, "P4", "The postal code must not be empty");
+			if (ObligedPartyPostalCode.Text.Length == 0) if (IsPolish) Bl.Dodaj(0, "P4", "Kod pocztowy nie może być pusty"); else Bl.Dodaj(0, "P4", "The postal code must not be empty");
 
-			if ((ReceiverPostalCode.Text.Length != 6 | !jest_numerem(ReceiverPostalCode.Text.Replace("-", ""))) & ReceiverPostalCode.Text != "  -")
+			if ((RepresentativePostalCode.Text.Length != 6 | !jest_numerem(RepresentativePostalCode.Text.Replace("-", ""))) & RepresentativePostalCode.Text != "  -")
 				if (IsPolish)
 					Bl.Dodaj(0, "P5", "Kod pocztowy musi składać się z pięciu cyfr");
 				else
 					Bl.Dodaj(0, "P5", "The postal code must cointain five digits");
 
-			if (ReceiverName.Text + ReceiverStreet.Text + ReceiverPostalCode.Text.Replace("  -", "") + ReceiverCity.Text + ReceiverTaxId.Text + ReceiverRegon.Text != "")
+			if (RepresentativeName.Text + RepresentativeStreet.Text + RepresentativePostalCode.Text.Replace("  -", "") + RepresentativeCity.Text + RepresentativeTaxId.Text + RepresentativeRegon.Text != "")
 			{
-				if (ReceiverName.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Nazwa\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Name\" can not be empty");
-				if (ReceiverStreet.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Ulica...\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Street...\" can not be empty");
-				if (ReceiverPostalCode.Text == "  -") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Kod pocztowy\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Postal code\" can not be empty");
-				if (ReceiverCity.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Miejscowość\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Place\" can not be empty");
-				if (ReceiverTaxId.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"NIP\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"NIP\" can not be empty");
-				if (!CheckNip(ReceiverTaxId.Text) & ReceiverTaxId.Text != "") if (IsPolish) Bl.Dodaj(0, "P5", "Nieprawidłowy NIP"); else Bl.Dodaj(0, "P5", "Invalid NIP (VAT) number");
-				if (!CheckRegon(ReceiverRegon.Text) & ReceiverRegon.Text != "") if (IsPolish) Bl.Dodaj(0, "P5", "Nieprawidłowy REGON"); else Bl.Dodaj(0, "P5", "Invalid REGON number");
+				if (RepresentativeName.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Nazwa\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Name\" can not be empty");
+				if (RepresentativeStreet.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Ulica...\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Street...\" can not be empty");
+				if (RepresentativePostalCode.Text == "  -") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Kod pocztowy\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Postal code\" can not be empty");
+				if (RepresentativeCity.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"Miejscowość\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"Place\" can not be empty");
+				if (RepresentativeTaxId.Text == "") if (IsPolish) Bl.Dodaj(0, "P5", "Pole \"NIP\" nie może być puste"); else Bl.Dodaj(0, "P5", "The field \"NIP\" can not be empty");
+				if (!CheckNip(RepresentativeTaxId.Text) & RepresentativeTaxId.Text != "") if (IsPolish) Bl.Dodaj(0, "P5", "Nieprawidłowy NIP"); else Bl.Dodaj(0, "P5", "Invalid NIP (VAT) number");
+				if (!CheckRegon(RepresentativeRegon.Text) & RepresentativeRegon.Text != "") if (IsPolish) Bl.Dodaj(0, "P5", "Nieprawidłowy REGON"); else Bl.Dodaj(0, "P5", "Invalid REGON number");
 			}
 
-			if ((SenderTaxId.Text == ReceiverTaxId.Text & SenderTaxId.Text != "") | (SenderRegon.Text == ReceiverRegon.Text & SenderRegon.Text != ""))
+			if ((ObligedPartyTaxId.Text == RepresentativeTaxId.Text & ObligedPartyTaxId.Text != "") | (ObligedPartyRegon.Text == RepresentativeRegon.Text & ObligedPartyRegon.Text != ""))
 				if (IsPolish)
 					Bl.Dodaj(0, "P5", "W przypadku, gdy podmiot zobowiązany jest tym samym podmiotem, co zgłaszający - pola 5 się nie wypełnia");
 				else

@@ -270,34 +270,34 @@ namespace istat
             if (typDekl_P.Checked) g.DrawString("4. Odbiorca", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 121));
             if (typDekl_W.Checked) g.DrawString("4. Nadawca", fnt1, Brushes.Black, (float)(x + 5), (float)(y + 121));
 
-            string dane = SenderName.Text + "                                                                                                                                                                                                                                                               ";
+            string dane = ObligedPartyName.Text + "                                                                                                                                                                                                                                                               ";
 
-            if (SenderName.Text.Length > 66)
+            if (ObligedPartyName.Text.Length > 66)
             {
                 g.DrawString(dane.Substring(0, 45), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121+10));
                 g.DrawString(dane.Substring(45, 45), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+8));
                 g.DrawString(dane.Substring(90, 45), fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+16));
                 g.DrawString(dane.Substring(135, 45), fnt3, Brushes.Black, (float)(x + 5),(float)(y + 121 + 10+24));
-                g.DrawString(SenderStreet.Text, fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+32));
-                g.DrawString(SenderPostalCode.Text, fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+40));
-                g.DrawString(SenderCity.Text, fnt3, Brushes.Black, (float)(x + 5+52), (float)(y + 121 + 10 + 40));
+                g.DrawString(ObligedPartyStreet.Text, fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+32));
+                g.DrawString(ObligedPartyPostalCode.Text, fnt3, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10+40));
+                g.DrawString(ObligedPartyCity.Text, fnt3, Brushes.Black, (float)(x + 5+52), (float)(y + 121 + 10 + 40));
             }
             else
             {
                 g.DrawString(dane.Substring(0, 33), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10));
                 g.DrawString(dane.Substring(33, 66), fnt6, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10 + 12));
-                g.DrawString(SenderStreet.Text, fnt6, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10 + 24));
-                g.DrawString(SenderPostalCode.Text, fnt2, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10 + 39));
-                g.DrawString(SenderCity.Text, fnt2, Brushes.Black, (float)(x + 5 + 60), (float)(y + 121 + 10 + 39));
+                g.DrawString(ObligedPartyStreet.Text, fnt6, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10 + 24));
+                g.DrawString(ObligedPartyPostalCode.Text, fnt2, Brushes.Black, (float)(x + 5), (float)(y + 121 + 10 + 39));
+                g.DrawString(ObligedPartyCity.Text, fnt2, Brushes.Black, (float)(x + 5 + 60), (float)(y + 121 + 10 + 39));
             }
 
             g.DrawString("NIP", fnt3, Brushes.Black, (float)(x + 5), (float)(y + 171 + 15 + 7));
             g.DrawRectangle(grayPen, x + 40, y + 170 + 15, 280, 25);
-            g.DrawString("PL"+SenderTaxId.Text, fnt5, Brushes.Black, (float)(x + 5 + 40), (float)(y + 171 + 15 + 2));
+            g.DrawString("PL"+ObligedPartyTaxId.Text, fnt5, Brushes.Black, (float)(x + 5 + 40), (float)(y + 171 + 15 + 2));
 
             g.DrawString("REGON", fnt3, Brushes.Black, (float)(x + 5), (float)(y + 171 + 45 + 7));
             g.DrawRectangle(grayPen, x + 40, y + 170 + 45, 320, 25);
-            g.DrawString(SenderRegon.Text, fnt5, Brushes.Black, (float)(x + 5 + 40), (float)(y + 171 + 45 + 2));
+            g.DrawString(ObligedPartyRegon.Text, fnt5, Brushes.Black, (float)(x + 5 + 40), (float)(y + 171 + 45 + 2));
 
         // Przedstawiciel
             g.DrawRectangle(blackPen, x + 360, y + 120, 360, 120);
@@ -305,35 +305,35 @@ namespace istat
             string dane2;
             if (pierwsza_str)
             {
-                dane2 = ReceiverName.Text + "                                                                                                                                                                                                                                                               ";
+                dane2 = RepresentativeName.Text + "                                                                                                                                                                                                                                                               ";
 
-                if (ReceiverName.Text.Length > 66)
+                if (RepresentativeName.Text.Length > 66)
                 {
                     g.DrawString(dane2.Substring(0, 45), fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10));
                     g.DrawString(dane2.Substring(45, 45), fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 8));
                     g.DrawString(dane2.Substring(90, 45), fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 16));
                     g.DrawString(dane2.Substring(135, 45), fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 24));
-                    g.DrawString(ReceiverStreet.Text, fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 32));
-                    g.DrawString(ReceiverPostalCode.Text, fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 40));
-                    g.DrawString(ReceiverCity.Text, fnt3, Brushes.Black, (float)(x + 5 + 360 + 52), (float)(y + 121 + 10 + 40));
+                    g.DrawString(RepresentativeStreet.Text, fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 32));
+                    g.DrawString(RepresentativePostalCode.Text, fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 40));
+                    g.DrawString(RepresentativeCity.Text, fnt3, Brushes.Black, (float)(x + 5 + 360 + 52), (float)(y + 121 + 10 + 40));
                 }
                 else
                 {
                     g.DrawString(dane2.Substring(0, 33), fnt6, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10));
                     g.DrawString(dane2.Substring(33, 66), fnt6, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 12));
-                    g.DrawString(ReceiverStreet.Text, fnt6, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 24));
-                    g.DrawString(ReceiverPostalCode.Text, fnt2, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 39));
-                    g.DrawString(ReceiverCity.Text, fnt2, Brushes.Black, (float)(x + 5 + 360 + 60), (float)(y + 121 + 10 + 39));
+                    g.DrawString(RepresentativeStreet.Text, fnt6, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 24));
+                    g.DrawString(RepresentativePostalCode.Text, fnt2, Brushes.Black, (float)(x + 5 + 360), (float)(y + 121 + 10 + 39));
+                    g.DrawString(RepresentativeCity.Text, fnt2, Brushes.Black, (float)(x + 5 + 360 + 60), (float)(y + 121 + 10 + 39));
                 }
 
             }
             g.DrawString("NIP", fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 171 + 15));
             g.DrawRectangle(grayPen, x + 40 + 360, y + 170 + 15, 250, 25);
-            if (pierwsza_str) g.DrawString(ReceiverTaxId.Text, fnt5, Brushes.Black, (float)(360+x + 5 + 40), (float)(y + 171 + 15 + 2));
+            if (pierwsza_str) g.DrawString(RepresentativeTaxId.Text, fnt5, Brushes.Black, (float)(360+x + 5 + 40), (float)(y + 171 + 15 + 2));
 
             g.DrawString("REGON", fnt3, Brushes.Black, (float)(x + 5 + 360), (float)(y + 171 + 45 + 7));
             g.DrawRectangle(grayPen, x + 40 + 360, y + 170 + 45, 320, 25);
-            if (pierwsza_str) g.DrawString(ReceiverRegon.Text, fnt5, Brushes.Black, (float)(360+x + 5 + 40), (float)(y + 171 + 45 + 2));
+            if (pierwsza_str) g.DrawString(RepresentativeRegon.Text, fnt5, Brushes.Black, (float)(360+x + 5 + 40), (float)(y + 171 + 45 + 2));
 
         // Wartości
             g.DrawRectangle(blackPen, x, y + 120 + 125, 720, 40);

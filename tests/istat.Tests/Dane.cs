@@ -19,12 +19,12 @@ namespace istat.Tests
                 Pole<CheckBox>(f, "wlasnyA").Checked = true;
                 Tekst(f, "email", "firma@example.pl");
                 Tekst(f, "DeclarationNumber", "1");
-                Tekst(f, "SenderName", "Firma Handlowa Sp. z o.o.");
-                Tekst(f, "SenderStreet", "ul. Długa 1");
-                Tekst(f, "SenderPostalCode", "00-001");
-                Tekst(f, "SenderCity", "Warszawa");
-                Tekst(f, "SenderTaxId", "5260250274");
-                Tekst(f, "SenderRegon", "012345675");
+                Tekst(f, "ObligedPartyName", "Firma Handlowa Sp. z o.o.");
+                Tekst(f, "ObligedPartyStreet", "ul. Długa 1");
+                Tekst(f, "ObligedPartyPostalCode", "00-001");
+                Tekst(f, "ObligedPartyCity", "Warszawa");
+                Tekst(f, "ObligedPartyTaxId", "5260250274");
+                Tekst(f, "ObligedPartyRegon", "012345675");
                 Tekst(f, "ContactName", "Jan Kowalski");
                 Tekst(f, "ContactPhone", "221234567");
                 Tekst(f, "Miejscowosc", "Warszawa");

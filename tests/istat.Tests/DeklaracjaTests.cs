@@ -116,13 +116,13 @@ namespace istat.Tests
         public void CheckListsFaultsOfHeaderAndGoods()
         {
             DeklF f = Dane.Wypelniona();
-            Dane.Tekst(f, "SenderTaxId", "5260250275");
-            Dane.Tekst(f, "SenderRegon", "012345678");
+            Dane.Tekst(f, "ObligedPartyTaxId", "5260250275");
+            Dane.Tekst(f, "ObligedPartyRegon", "012345678");
             Dane.Tekst(f, "ContactName", "");
-            Dane.Tekst(f, "ReceiverName", "Biuro Rachunkowe");
-            Dane.Tekst(f, "ReceiverStreet", "ul. Krótka 2");
-            Dane.Tekst(f, "ReceiverCity", "Kraków");
-            Dane.Tekst(f, "ReceiverTaxId", "5260250274");
+            Dane.Tekst(f, "RepresentativeName", "Biuro Rachunkowe");
+            Dane.Tekst(f, "RepresentativeStreet", "ul. Krótka 2");
+            Dane.Tekst(f, "RepresentativeCity", "Kraków");
+            Dane.Tekst(f, "RepresentativeTaxId", "5260250274");
             Dane.Towar("Ser", "US", "11", "04069099", "NL", "10", "", "100", f);
             Kliknij(f, "sprawdźToolStripMenuItem");
             string[] bledy = Dane.Bledy().Cast<ListViewItem>().Select(i => i.SubItems[0].Text + " " + i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();

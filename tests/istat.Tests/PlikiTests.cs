@@ -22,7 +22,7 @@ namespace istat.Tests
             Towar t = Pole<TowaryC>(f, "Towary")[0];
             t.notatki = "FV 12/2026";
             t.korekta = true;
-            Dane.Tekst(f, "ReceiverName", "Agencja Celna");
+            Dane.Tekst(f, "RepresentativeName", "Agencja Celna");
             string plik = Plik(".xml");
             Kliknij(f, "zapiszFV", plik);
             Kliknij(f, "nowyToolStripMenuItem");
@@ -31,7 +31,7 @@ namespace istat.Tests
             Kliknij(f, "otworzFV", plik);
             Assert.Empty(Komunikaty);
             Assert.Equal("Jan Kowalski", Pole<Control>(f, "ContactName").Text);
-            Assert.Equal("Agencja Celna", Pole<Control>(f, "ReceiverName").Text);
+            Assert.Equal("Agencja Celna", Pole<Control>(f, "RepresentativeName").Text);
             Assert.Equal("2026-04-10", Pole<Control>(f, "Data").Text);
             Assert.Equal(3, (int)Pole<NumericUpDown>(f, "PeriodMonth").Value);
             Assert.True(Pole<RadioButton>(f, "typDekl_P").Checked);
@@ -70,7 +70,7 @@ namespace istat.Tests
         public void DeclarationWithErrorsIsNotSaved()
         {
             DeklF f = Dane.Wypelniona();
-            Dane.Tekst(f, "SenderName", "");
+            Dane.Tekst(f, "ObligedPartyName", "");
             Kliknij(f, "zapiszZgloszenieToolStripMenuItem", DialogResult.OK);
             Assert.Equal(new[] { "Nie można zapisać zgłoszenia z powodu błędów" }, Komunikaty);
             Assert.Contains(Dane.Bledy().Cast<ListViewItem>(), i => i.SubItems[2].Text == "Nazwa nie może być pusta");
@@ -208,7 +208,7 @@ namespace istat.Tests
                 Kliknij(f, "zapiszUstawieniaMenuItem", DialogResult.Yes);
                 Kliknij(f, "nowyToolStripMenuItem", DialogResult.No);
                 Assert.Equal(new[] { "Czy zapisać zmiany?" }, Komunikaty);
-                Assert.Equal("5260250274", Pole<Control>(f, "SenderTaxId").Text);
+                Assert.Equal("5260250274", Pole<Control>(f, "ObligedPartyTaxId").Text);
                 Assert.Equal("firma@example.pl", Pole<Control>(f, "email").Text);
                 Assert.Equal("", Pole<Control>(f, "DeclarationNumber").Text);
                 Dane.Zamknij(f);
