@@ -9,7 +9,7 @@ namespace istat
 {
     public partial class DeklF : Form
     {
-        XmlDocument genXMList(TowaryC Z)
+        XmlDocument genXMList(TowaryC towary)
         {
             Bledy bledy = ValidateHeader();
             if (!zerowa.Checked)
@@ -123,7 +123,7 @@ namespace istat
 
                 int i = 0;
                 if (!zerowa.Checked)
-                    foreach (Towar towar in Z)
+                    foreach (Towar towar in towary)
                     {
                         i++;
 
@@ -732,8 +732,8 @@ namespace istat
         private void p12_Validating(object sender, CancelEventArgs e)
         {
 
-            string A = "";
-            string B = "";
+            string komunikatPL = "";
+            string komunikatEN = "";
 
 
             if (DeliveryTerms.Text != "")
@@ -750,25 +750,25 @@ namespace istat
                     if (DeliveryTerms.Text.Substring(0, 3) == "DAT" & PeriodYear.Value > 2019)
                     {
                         e.Cancel = true;
-                        A = "Od 01.01.2020 kod DAT nie może być stosowany. Użyj kodu DPU.";
-                        B = "From 01.01.2020 DAT code can not be used. Use DPU code.";
+                        komunikatPL = "Od 01.01.2020 kod DAT nie może być stosowany. Użyj kodu DPU.";
+                        komunikatEN = "From 01.01.2020 DAT code can not be used. Use DPU code.";
                     }
 
                 if (DeliveryTerms.Text.Length > 2)
                     if (DeliveryTerms.Text.Substring(0, 3) == "DPU" & PeriodYear.Value < 2020)
                     {
                         e.Cancel = true;
-                        A = "Dla zgłoszeń przed 01.01.2020 kod DPU nie może być stosowany. Użyj kodu DAT.";
-                        B = "For declarations before 01.01.2020 DPU code can not be used. Use DAT code.";
+                        komunikatPL = "Dla zgłoszeń przed 01.01.2020 kod DPU nie może być stosowany. Użyj kodu DAT.";
+                        komunikatEN = "For declarations before 01.01.2020 DPU code can not be used. Use DAT code.";
                     }
 
             }
 
             if (e.Cancel)
                 if (IsPolish)
-                    MessageBox.Show("Nieprawidłowa wartość. " + A);
+                    MessageBox.Show("Nieprawidłowa wartość. " + komunikatPL);
                 else
-                    MessageBox.Show("Invalid value. " + B);
+                    MessageBox.Show("Invalid value. " + komunikatEN);
 
             if (e.Cancel)
                 lastSuccesfulValidation = false;

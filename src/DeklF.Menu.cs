@@ -14,8 +14,8 @@ namespace istat
         {
             Tab.Focus();
 
-            DialogResult f;
-            bool AB = true;
+            DialogResult odpowiedz;
+            bool zapisano = true;
             string ktory_plik;
             if (nazwa_pliku != "")
                 if (IsPolish)
@@ -25,21 +25,21 @@ namespace istat
             else
                 ktory_plik = "";
 
-            if (!HasChanges) f = DialogResult.No;
+            if (!HasChanges) odpowiedz = DialogResult.No;
             else
             {
                 if (IsPolish)
-                    f = MessageBox.Show("Czy zapisać zmiany" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
+                    odpowiedz = MessageBox.Show("Czy zapisać zmiany" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
                                                MessageBoxIcon.Question);
                 else
-                    f = MessageBox.Show("Save changes" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
+                    odpowiedz = MessageBox.Show("Save changes" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
                                               MessageBoxIcon.Question);
             }
 
-            if (f == DialogResult.Yes)
-                if (!korekta) AB = SaveDeclaration(false);
-                else AB = zapisz_IST();
-            if ((f == DialogResult.No | f == DialogResult.Yes) & (AB))
+            if (odpowiedz == DialogResult.Yes)
+                if (!korekta) zapisano = SaveDeclaration(false);
+                else zapisano = zapisz_IST();
+            if ((odpowiedz == DialogResult.No | odpowiedz == DialogResult.Yes) & (zapisano))
             {
                 Directory.SetCurrentDirectory(inidir);
                 otworzIstDlg.InitialDirectory = inidir + "/Deklaracje";
@@ -52,11 +52,11 @@ namespace istat
                     try
                     {
                         xml.Load(otworzIstDlg.FileName);
-                        int h = 0;
+                        int liczba_towarow = 0;
 
                         foreach (XmlNode tn in xml.DocumentElement.ChildNodes[0].ChildNodes)
                         {
-                            if (tn.Name != "PodmiotZobowiazany" & tn.Name != "Zglaszajacy" & tn.Name != "Wypelniajacy") h++;
+                            if (tn.Name != "PodmiotZobowiazany" & tn.Name != "Zglaszajacy" & tn.Name != "Wypelniajacy") liczba_towarow++;
                         }
 
                         string nspace = "";
@@ -79,7 +79,7 @@ namespace istat
                         if (nspace == "http://www.krakow.uc.gov.pl/Intrastat/IST-XML/xsd/ISTw1r1.xsd" | nspace == "http://www.mf.gov.pl/xsd/Intrastat/IST.xsd")
                             //korekta korekty
                             if (xml.DocumentElement.ChildNodes[0].Attributes["Rodzaj"].Value != "P")
-                                if (h != 0)
+                                if (liczba_towarow != 0)
                                 {
                                     try
                                     {
@@ -359,12 +359,12 @@ namespace istat
             // to oddaje focus kontrolce Tab - dla Enter - które 'przechwytuje' zatwierdzenie do ustawień
             Tab.Focus();
 
-            DialogResult f;
+            DialogResult odpowiedz;
             if (IsPolish)
-                f = MessageBox.Show("Czy ustawić dane z zakładki \"Dane identyfikacyjne\" jako domyślne?", "Ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                odpowiedz = MessageBox.Show("Czy ustawić dane z zakładki \"Dane identyfikacyjne\" jako domyślne?", "Ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             else
-                f = MessageBox.Show("Set data from tab \"Identification data\" as default data?", "Ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (f == DialogResult.Yes)
+                odpowiedz = MessageBox.Show("Set data from tab \"Identification data\" as default data?", "Ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (odpowiedz == DialogResult.Yes)
             {
                 Directory.SetCurrentDirectory(inidir);
                 XmlDocument ustawienia = new XmlDocument();
@@ -439,24 +439,24 @@ namespace istat
             Tab.Focus();
             if (saveCSVDlg.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter wy = new StreamWriter(saveCSVDlg.FileName, false, Encoding.UTF8);
+                StreamWriter plik_csv = new StreamWriter(saveCSVDlg.FileName, false, Encoding.UTF8);
                 foreach (Towar t in Towary)
                 {
-                    wy.WriteLine(t.Column10 + ';' + t.Column11 + ';' + t.Column12 + ';' + t.Column13 + ';' + t.Column14 + ';' + t.Column15 + ';' + t.Column16 + ';' + t.Column17 + ';' + t.Column18 + ';' + t.Column19 + ';' + t.Column20 + ';' + t.Column22);
+                    plik_csv.WriteLine(t.Column10 + ';' + t.Column11 + ';' + t.Column12 + ';' + t.Column13 + ';' + t.Column14 + ';' + t.Column15 + ';' + t.Column16 + ';' + t.Column17 + ';' + t.Column18 + ';' + t.Column19 + ';' + t.Column20 + ';' + t.Column22);
                 }
-                wy.Close();
+                plik_csv.Close();
             }
         }
 
         private void importujDaneTowarówToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult f;
+            DialogResult odpowiedz;
             if (IsPolish)
-                f = MessageBox.Show("Import spowoduje usunięcie obecnych pozycji i wczytanie nowych. Czy na pewno chcesz importować?", "ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                odpowiedz = MessageBox.Show("Import spowoduje usunięcie obecnych pozycji i wczytanie nowych. Czy na pewno chcesz importować?", "ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             else
-                f = MessageBox.Show("Import will delete the current items and load new ones. Are you sure you want to import?", "ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                odpowiedz = MessageBox.Show("Import will delete the current items and load new ones. Are you sure you want to import?", "ist@t 2", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            if (f == DialogResult.Yes)
+            if (odpowiedz == DialogResult.Yes)
                 if (openCSVDlg.ShowDialog() == DialogResult.OK)
                 {
                     formKreatotImportu kreator = new formKreatotImportu();
@@ -482,8 +482,8 @@ namespace istat
                     lbNotatki.Visible = true;
                     rbNotatki.Visible = true;
 
-                    string a;
-                    int c = 0;
+                    string linia;
+                    int nr_linii = 0;
 
                     progressBar.Maximum = 1000;
                     progressBar.Value = 0;
@@ -491,185 +491,185 @@ namespace istat
 
                     Encoding enc = Encoding.GetEncoding(kreator.Kodowanie);
 
-                    StreamReader ry = new StreamReader(openCSVDlg.FileName, enc);
+                    StreamReader plik_csv = new StreamReader(openCSVDlg.FileName, enc);
                     Bledy bledy = new Bledy();
 
-                    while ((a = ry.ReadLine()) != null)
+                    while ((linia = plik_csv.ReadLine()) != null)
                     {
-                        if (a.Trim() != "")
+                        if (linia.Trim() != "")
                         {
-                            if (kreator.maNaglowek & c == 0)
+                            if (kreator.maNaglowek & nr_linii == 0)
                             {
-                                c++;
+                                nr_linii++;
                             }
                             else
                             {
-                                c++;
+                                nr_linii++;
                                 progressBar.PerformStep();
                                 if (progressBar.Value == progressBar.Maximum) progressBar.Maximum = progressBar.Maximum * 2;
                                 Towar t = new Towar();
                                 //P10
                                 try
                                 {
-                                    t.Column10 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column10 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                     if (t.Column10.Length > 255) t.Column10 = t.Column10.Substring(0, 255);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P10", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P10", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
                                 //p11
                                 try
                                 {
-                                    t.Column11 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column11 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P11", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P11", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
                                 //p12
                                 try
                                 {
-                                    t.Column12 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column12 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P12", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P12", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
                                 //p13
                                 try
                                 {
-                                    t.Column13 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column13 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P13", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P13", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
                                 //p14
                                 try
                                 {
-                                    t.Column14 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column14 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P14", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P14", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
                                 //p15
                                 try
                                 {
-                                    t.Column15 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column15 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P15", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P15", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
                                 //p16
                                 try
                                 {
-                                    t.Column16 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column16 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P16", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P16", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
                                 //p17
                                 try
                                 {
-                                    t.Column17 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column17 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P17", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P17", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
                                 //p18
                                 try
                                 {
-                                    t.Column18 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                    a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                    t.Column18 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                    linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                 }
                                 catch (Exception)
                                 {
-                                    bledy.Dodaj(c, "P18", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                    bledy.Dodaj(nr_linii, "P18", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                 }
-                                bool d = false;
+                                bool koniec_linii = false;
                                 //p19
-                                if (a.Contains(";"))
+                                if (linia.Contains(";"))
                                 {
                                     try
                                     {
-                                        t.Column19 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                        a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                        t.Column19 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                        linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                     }
                                     catch (Exception)
                                     {
-                                        bledy.Dodaj(c, "P19", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                        bledy.Dodaj(nr_linii, "P19", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                     }
                                 }
                                 else
                                 {
-                                    d = true;
+                                    koniec_linii = true;
                                     try
                                     {
-                                        t.Column19 = a.TrimEnd().TrimStart();
+                                        t.Column19 = linia.TrimEnd().TrimStart();
                                     }
                                     catch (Exception)
                                     {
                                     }
                                 }
                                 //p20
-                                if (!d)
-                                    if (a.Contains(";"))
+                                if (!koniec_linii)
+                                    if (linia.Contains(";"))
                                     {
                                         try
                                         {
-                                            t.Column20 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart();
-                                            a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                            t.Column20 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart();
+                                            linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                         }
                                         catch (Exception)
                                         {
-                                            bledy.Dodaj(c, "P20", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                            bledy.Dodaj(nr_linii, "P20", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                         }
                                     }
                                     else
                                     {
-                                        d = true;
+                                        koniec_linii = true;
                                         try
                                         {
-                                            t.Column20 = a.TrimEnd().TrimStart();
+                                            t.Column20 = linia.TrimEnd().TrimStart();
                                         }
                                         catch (Exception)
                                         {
                                         }
                                     }
                                 //p22
-                                if (!d)
-                                    if (a.Contains(";"))
+                                if (!koniec_linii)
+                                    if (linia.Contains(";"))
                                     {
                                         try
                                         {
-                                            t.Column22 = a.Substring(0, (a.IndexOf(';'))).TrimEnd().TrimStart().ToUpper();
-                                            a = a.Substring(a.IndexOf(';') + 1, a.Length - a.IndexOf(';') - 1);
+                                            t.Column22 = linia.Substring(0, (linia.IndexOf(';'))).TrimEnd().TrimStart().ToUpper();
+                                            linia = linia.Substring(linia.IndexOf(';') + 1, linia.Length - linia.IndexOf(';') - 1);
                                             if (t.Column22 != "NATURAL PERSON") t.Column22 = t.Column22.Replace(" ", "");
                                         }
                                         catch (Exception)
                                         {
-                                            bledy.Dodaj(c, "P22", IsPolish ? "błąd wczytania pola" : "error reading of field");
+                                            bledy.Dodaj(nr_linii, "P22", IsPolish ? "błąd wczytania pola" : "error reading of field");
                                         }
                                     }
                                     else
                                     {
-                                        d = true;
+                                        koniec_linii = true;
                                         try
                                         {
-                                            t.Column22 = a.TrimEnd().TrimStart();
+                                            t.Column22 = linia.TrimEnd().TrimStart();
                                         }
                                         catch (Exception)
                                         { }
@@ -677,27 +677,27 @@ namespace istat
 
                                 if (!countryDictionary.ContainsKey(t.Column11) & t.Column11 != "")
                                 {
-                                    bledy.Dodaj(c, "P11", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    bledy.Dodaj(nr_linii, "P11", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
                                     t.Column11 = "";
                                 }
                                 if (!incotermDictionary.ContainsKey(t.Column12) & t.Column12 != "")
                                 {
-                                    bledy.Dodaj(c, "P12", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    bledy.Dodaj(nr_linii, "P12", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
                                     t.Column12 = "";
                                 }
                                 if (!transactionTypeDictionary.ContainsKey(t.Column13) & t.Column13 != "")
                                 {
-                                    bledy.Dodaj(c, "P13", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    bledy.Dodaj(nr_linii, "P13", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
                                     t.Column13 = "";
                                 }
                                 if (!field15Dictionary.ContainsKey(t.Column15) & t.Column15 != "")
                                 {
-                                    bledy.Dodaj(c, "P15", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    bledy.Dodaj(nr_linii, "P15", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
                                     t.Column15 = "";
                                 }
                                 if (!originCountryDictionary.ContainsKey(t.Column16) & t.Column16 != "")
                                 {
-                                    bledy.Dodaj(c, "P16", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
+                                    bledy.Dodaj(nr_linii, "P16", IsPolish ? "wartość spoza słownika" : "value out of the dictionary");
                                     t.Column16 = "";
                                 }
                                 t.Column17 = t.Column17.Replace('.', ',');
@@ -709,7 +709,7 @@ namespace istat
                         }
                     }
                     kreator.Dispose();
-                    ry.Close();
+                    plik_csv.Close();
                     progressBar.Value = progressBar.Maximum;
                     if (bledy.Count > 0)
                     {
@@ -750,8 +750,8 @@ namespace istat
 
         private void nowyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult f;
-            bool AB = true;
+            DialogResult odpowiedz;
+            bool zapisano = true;
             string ktory_plik;
             if (nazwa_pliku != "")
                 if (IsPolish)
@@ -761,18 +761,18 @@ namespace istat
             else
                 ktory_plik = "";
 
-            if (!HasChanges) f = DialogResult.No;
+            if (!HasChanges) odpowiedz = DialogResult.No;
             else
                 if (IsPolish)
-                f = MessageBox.Show("Czy zapisać zmiany" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
+                odpowiedz = MessageBox.Show("Czy zapisać zmiany" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
                                                MessageBoxIcon.Question);
             else
-                    f = MessageBox.Show("Save changes" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
+                    odpowiedz = MessageBox.Show("Save changes" + ktory_plik + "?", "ist@t 2", MessageBoxButtons.YesNoCancel,
                                               MessageBoxIcon.Question);
-            if (f == DialogResult.Yes)
-                if (!korekta) AB = SaveDeclaration(false);
-                else AB = zapisz_IST();
-            if ((f == DialogResult.No | f == DialogResult.Yes) & (AB))
+            if (odpowiedz == DialogResult.Yes)
+                if (!korekta) zapisano = SaveDeclaration(false);
+                else zapisano = zapisz_IST();
+            if ((odpowiedz == DialogResult.No | odpowiedz == DialogResult.Yes) & (zapisano))
             {
                 nazwa_pliku = "";
                 Towary.Clear();
