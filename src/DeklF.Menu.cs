@@ -110,7 +110,7 @@ namespace istat
                                     try
                                     {
                                         ObligedPartyRegon.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[0].Attributes["Regon"].Value;
-                                        regonZ.Checked = ObligedPartyRegon.Text == "" ? true : false;
+                                        regonZ.Checked = ObligedPartyRegon.Text == "";
                                     }
                                     catch (Exception)
                                     {
@@ -127,7 +127,7 @@ namespace istat
                                         try
                                         {
                                             RepresentativeRegon.Text = xml.DocumentElement.ChildNodes[0].ChildNodes[1].Attributes["Regon"].Value;
-                                            regonP.Checked = RepresentativeRegon.Text == "" ? true : false;
+                                            regonP.Checked = RepresentativeRegon.Text == "";
                                         }
                                         catch (Exception)
                                         {

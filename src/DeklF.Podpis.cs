@@ -80,7 +80,7 @@ namespace istat
             const string Sha256Method = "http://www.w3.org/2001/04/xmlenc#sha256";
 
             Reference propertiesReference = new Reference();
-            propertiesReference.Uri = "#SignedProperties";
+            propertiesReference.Uri = "#" + SignedPropertiesId;
             propertiesReference.Type = "http://uri.etsi.org/01903#SignedProperties";
             propertiesReference.DigestMethod = Sha256Method;
             xadesSignedXml.AddReference(propertiesReference);
@@ -90,8 +90,8 @@ namespace istat
             qualifyingProperties.SetAttribute("Target", "#Signature");
             objectElement.AppendChild(qualifyingProperties);
 
-            XmlElement signedProperties = document.CreateElement("xades", SignaturePropertiesId, XadesNamespace);
-            signedProperties.SetAttribute("Id", SignaturePropertiesId);
+            XmlElement signedProperties = document.CreateElement("xades", SignedPropertiesId, XadesNamespace);
+            signedProperties.SetAttribute("Id", SignedPropertiesId);
             qualifyingProperties.AppendChild(signedProperties);
 
             XmlElement signedSignatureProperties = document.CreateElement("xades", "SignedSignatureProperties", XadesNamespace);
@@ -188,11 +188,11 @@ namespace istat
                     KeyInfo keyInfo = new KeyInfo();
                     keyInfo.AddClause(new KeyInfoX509Data(certForm.cert));
                     signedXml.KeyInfo = keyInfo;
-                    signedXml.SignedInfo.SignatureMethod = "http://www.w3.org/2001/04/xmldsig-more#rsa-sha256";
+                    signedXml.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA256Url;
 
                     Reference documentReference = new Reference();
                     documentReference.Uri = "";
-                    documentReference.DigestMethod = "http://www.w3.org/2001/04/xmlenc#sha256";
+                    documentReference.DigestMethod = SignedXml.XmlDsigSHA256Url;
                     documentReference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
                     signedXml.AddReference(documentReference);
 

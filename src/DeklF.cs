@@ -13,7 +13,7 @@ namespace istat
     public partial class DeklF : Form
     {
         public static bool IsPolish = true;
-        const string SignaturePropertiesId = "SignedProperties";
+        const string SignedPropertiesId = "SignedProperties";
         bool HasChanges, korekta, dekl, podpis, pierwsza_str;
         bool lastSuccesfulValidation = true;
         int printPosition;
