@@ -216,7 +216,7 @@ namespace istat
             }
         }
 
-        XmlDocument BuildInvoiceXml()
+        XmlDocument BuildFvXml()
         {
             XmlDocument doc = new XmlDocument();
 
@@ -494,9 +494,9 @@ namespace istat
                 totalStatisticalValueBox.Enabled = false;
 
             if (typDekl_P.Checked)
-                secondaryCodeBox.Enabled = false;
+                PartnerVatNumber.Enabled = false;
             else
-                secondaryCodeBox.Enabled = true;
+                PartnerVatNumber.Enabled = true;
 
             aktualizujNrWlasny();
         }
@@ -1095,7 +1095,7 @@ namespace istat
             this.label37 = new System.Windows.Forms.Label();
             this.StatisticalValue = new System.Windows.Forms.TextBox();
             this.label38 = new System.Windows.Forms.Label();
-            this.secondaryCodeBox = new System.Windows.Forms.TextBox();
+            this.PartnerVatNumber = new System.Windows.Forms.TextBox();
             this.lbNotatki = new System.Windows.Forms.Label();
             this.rbNotatki = new System.Windows.Forms.RichTextBox();
             this.gbKorekta = new System.Windows.Forms.GroupBox();
@@ -1426,7 +1426,7 @@ namespace istat
             this.gbTowar.Controls.Add(this.label37);
             this.gbTowar.Controls.Add(this.StatisticalValue);
             this.gbTowar.Controls.Add(this.label38);
-            this.gbTowar.Controls.Add(this.secondaryCodeBox);
+            this.gbTowar.Controls.Add(this.PartnerVatNumber);
             this.gbTowar.Controls.Add(this.lbNotatki);
             this.gbTowar.Controls.Add(this.rbNotatki);
             this.gbTowar.Controls.Add(this.gbKorekta);
@@ -2281,13 +2281,13 @@ namespace istat
             this.label38.AutoSize = true;
             this.label38.Text = "22. Nr VAT kontrahenta";
             // 
-            // secondaryCodeBox
+            // PartnerVatNumber
             // 
-            this.secondaryCodeBox.Location = new System.Drawing.Point(390, 212);
-            this.secondaryCodeBox.Name = "secondaryCodeBox";
-            this.secondaryCodeBox.Size = new System.Drawing.Size(190, 20);
-            this.secondaryCodeBox.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
-            this.secondaryCodeBox.Validated += new System.EventHandler(this.p22_Validated);
+            this.PartnerVatNumber.Location = new System.Drawing.Point(390, 212);
+            this.PartnerVatNumber.Name = "PartnerVatNumber";
+            this.PartnerVatNumber.Size = new System.Drawing.Size(190, 20);
+            this.PartnerVatNumber.TextChanged += new System.EventHandler(this.TextChanged_zmiana);
+            this.PartnerVatNumber.Validated += new System.EventHandler(this.p22_Validated);
             // 
             // lbNotatki
             // 
@@ -2584,7 +2584,7 @@ namespace istat
         private System.Windows.Forms.Label label37;
         private System.Windows.Forms.TextBox StatisticalValue;
         private System.Windows.Forms.Label label38;
-        private System.Windows.Forms.TextBox secondaryCodeBox;
+        private System.Windows.Forms.TextBox PartnerVatNumber;
         private System.Windows.Forms.Label lbNotatki;
         private System.Windows.Forms.RichTextBox rbNotatki;
         private System.Windows.Forms.GroupBox gbKorekta;

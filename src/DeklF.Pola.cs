@@ -279,7 +279,7 @@ namespace istat
 		{
 			if (gbTowar.Enabled)
 			{
-				if (bindingSource.Count != 0) Towary[bindingSource.Position].Column22 = secondaryCodeBox.Text;
+				if (bindingSource.Count != 0) Towary[bindingSource.Position].Column22 = PartnerVatNumber.Text;
 			}
 		}
 
@@ -489,7 +489,7 @@ namespace istat
 		private bool SaveDeclaration(bool jako)
 		{
 			Tab.Focus();
-			System.Xml.XmlDocument document = BuildInvoiceXml();
+			System.Xml.XmlDocument document = BuildFvXml();
 			string month = "0" + PeriodMonth.Value.ToString();
 			System.IO.Directory.SetCurrentDirectory(inidir);
 			saveFvDialog.InitialDirectory = inidir + "/Roboczy";

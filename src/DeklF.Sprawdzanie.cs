@@ -11,7 +11,7 @@ namespace istat
 		{
 			Bledy Bl = new Bledy();
 
-			if (!isEmail2(email.Text) & email.Text != "")
+			if (!isEmail(email.Text) & email.Text != "")
 				if (IsPolish)
 					Bl.Dodaj(0, "-", "Niepoprawny adres E-mail dla przesyłania informacji zwrotnych");
 				else
@@ -63,7 +63,7 @@ namespace istat
 			if (ContactName.Text == "") if (IsPolish) Bl.Dodaj(0, "P21", "Imię i nazwisko wypełniającego nie może być puste"); else Bl.Dodaj(0, "P21", "Name can not be empty");
 			if (ContactPhone.Text == "") if (IsPolish) Bl.Dodaj(0, "P21", "Nr telefonu nie może być pusty"); else Bl.Dodaj(0, "P21", "The telephone number can not be empty");
 			if (Miejscowosc.Text == "") if (IsPolish) Bl.Dodaj(0, "-", "Pole \"Miejscowość\" nie może byc puste"); else Bl.Dodaj(0, "-", "The field \"Place\" can not be empty");
-			if (!isEmail2(ContactEmail.Text) & ContactEmail.Text != "") if (IsPolish) Bl.Dodaj(0, "P21", "Pole \"E-mail\" jest niepoprawne"); else Bl.Dodaj(0, "P21", "The field \"E-mail\" is not a valid e-mail address");
+			if (!isEmail(ContactEmail.Text) & ContactEmail.Text != "") if (IsPolish) Bl.Dodaj(0, "P21", "Pole \"E-mail\" jest niepoprawne"); else Bl.Dodaj(0, "P21", "The field \"E-mail\" is not a valid e-mail address");
 			try
 			{
 				DateTime.Parse(Data.Text);

@@ -95,7 +95,7 @@ namespace istat
                 SupplementaryQuantity.Text = t.Column18;
                 InvoiceValue.Text = t.Column19;
                 StatisticalValue.Text = t.Column20;
-                secondaryCodeBox.Text = t.Column22;
+                PartnerVatNumber.Text = t.Column22;
                 unitLabel.Text = jm;
                 korektaCb.Checked = t.korekta;
                 anulowanieCb.Checked = t.anulowanie;
@@ -107,13 +107,13 @@ namespace istat
             {
                 GoodsDescription.Text = DestinationCountry.Text = DeliveryTerms.Text = TransactionType.Text = "";
                 CommodityCode.Text = TransportMode.Text = OriginCountry.Text = NetMass.Text = "";
-                SupplementaryQuantity.Text = InvoiceValue.Text = StatisticalValue.Text = secondaryCodeBox.Text = "";
+                SupplementaryQuantity.Text = InvoiceValue.Text = StatisticalValue.Text = PartnerVatNumber.Text = "";
                 unitLabel.Text = rbNotatki.Text = "";
             }
             DeliveryTerms.Enabled = exceededMenuItem.Checked;
             TransportMode.Enabled = exceededMenuItem.Checked;
             OriginCountry.Enabled = typDekl_P.Checked | PeriodYear.Value > 2021 | (PeriodYear.Value == 2021 & PeriodMonth.Value > 6);
-            secondaryCodeBox.Enabled = !typDekl_P.Checked;
+            PartnerVatNumber.Enabled = !typDekl_P.Checked;
         }
 
         private void aktualizujNrWlasny()
@@ -145,7 +145,7 @@ namespace istat
             }
         }
 
-        private bool isEmail2(string adres)
+        private bool isEmail(string adres)
         {
             return Regex.IsMatch(adres, @"^[\w.+-]+@[\w-]+(\.[\w-]+)+$");
         }

@@ -19,7 +19,7 @@ namespace istat.Tests
                 nawigator.AddNewItem.PerformClick();
                 Wpisz(f, "GoodsDescription", "Laptop");
                 Wpisz(f, "DestinationCountry", "de");
-                Wpisz(f, "secondaryCodeBox", "DE123456789");
+                Wpisz(f, "PartnerVatNumber", "DE123456789");
                 Wpisz(f, "rbNotatki", "faktura 1/2026");
                 Wpisz(f, "NetMass", "2,5");
                 nawigator.AddNewItem.PerformClick();
