@@ -300,54 +300,54 @@ namespace istat
                             else Bl.Dodaj(n + 1, "P16", "For the reporting period before Brexit (01.2021) the country of origin can not be XI");
                         }
                     //Słownikowe: 
-                    bool czyj = false;
+                    bool spozaSlownika = false;
                     if (twr.Column11 != "")
                     {
-                        if (twr.Column11.Length > 1) if (!countryDictionary.ContainsKey(twr.Column11.ToUpper().Substring(0, 2))) czyj = true;
-                        if (twr.Column11.Length < 2) czyj = true;
+                        if (twr.Column11.Length > 1) if (!countryDictionary.ContainsKey(twr.Column11.ToUpper().Substring(0, 2))) spozaSlownika = true;
+                        if (twr.Column11.Length < 2) spozaSlownika = true;
                     }
-                    if (czyj) if (IsPolish) Bl.Dodaj(n + 1, "P11", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P11", "Value out of the dictionary");
+                    if (spozaSlownika) if (IsPolish) Bl.Dodaj(n + 1, "P11", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P11", "Value out of the dictionary");
 
                     if (twr.Column11 == "HR" & (PeriodYear.Value<2013 | (PeriodYear.Value == 2013 & PeriodMonth.Value < 7))) if (IsPolish) Bl.Dodaj(n + 1, "P11", "Kraj przeznaczenia/wysyłki nie jest krajem UE w podanym okresie sprawozdawczym"); else Bl.Dodaj(n + 1, "P11", "The country od destignation / delivery is not UE country in specified reporting period");
 
-                    czyj = false;
+                    spozaSlownika = false;
                     if (twr.Column12 != "")
                     {
-                        if (twr.Column12.Length > 2) if (!incotermDictionary.ContainsKey(twr.Column12.ToUpper().Substring(0, 3))) czyj = true;
-                        if (twr.Column12.Length < 3) czyj = true;
+                        if (twr.Column12.Length > 2) if (!incotermDictionary.ContainsKey(twr.Column12.ToUpper().Substring(0, 3))) spozaSlownika = true;
+                        if (twr.Column12.Length < 3) spozaSlownika = true;
                     }
-                    if (czyj) if (IsPolish) Bl.Dodaj(n + 1, "P12", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P12", "Value out of the dictionary");
+                    if (spozaSlownika) if (IsPolish) Bl.Dodaj(n + 1, "P12", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P12", "Value out of the dictionary");
 
                     if ((twr.Column12 == "DAF" | twr.Column12 == "DES" | twr.Column12 == "DEQ" | twr.Column12 == "DDU") & PeriodYear.Value>2012)
                         if (IsPolish) Bl.Dodaj(n + 1, "P12", "Kodów DAF, DES, DEQ, DDF nie można używać dla zgłoszeń, których okres sprawozdawczy jest powyżej roku 2012"); else Bl.Dodaj(n + 1, "P12", "The codes: DAF, DES, DEQ, DDF are prohibited for decralations, which reporting period is after year 2012");
 
-                    czyj = false;
+                    spozaSlownika = false;
                     if (twr.Column13 != "")
                     {
                         if (twr.Column13.Length == 1)
                         {
-                            if (!transactionTypeDictionary.ContainsKey(twr.Column13.ToUpper())) czyj = true;
+                            if (!transactionTypeDictionary.ContainsKey(twr.Column13.ToUpper())) spozaSlownika = true;
                         }
                         else
-                            if (!transactionTypeDictionary.ContainsKey(twr.Column13.ToUpper().Substring(0, 2)) & !transactionTypeDictionary.ContainsKey(twr.Column13.ToUpper().Substring(0, 1))) czyj = true;
+                            if (!transactionTypeDictionary.ContainsKey(twr.Column13.ToUpper().Substring(0, 2)) & !transactionTypeDictionary.ContainsKey(twr.Column13.ToUpper().Substring(0, 1))) spozaSlownika = true;
                     }
-                    if (czyj) if (IsPolish) Bl.Dodaj(n + 1, "P13", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P13", "Value out of the dictionary");
+                    if (spozaSlownika) if (IsPolish) Bl.Dodaj(n + 1, "P13", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P13", "Value out of the dictionary");
 
-                    czyj = false;
+                    spozaSlownika = false;
                     if (twr.Column15 != "")
                     {
-                        if (twr.Column15.Length > 0) if (!field15Dictionary.ContainsKey(twr.Column15.ToUpper().Substring(0, 1))) czyj = true;
-                        if (twr.Column15.Length < 1) czyj = true;
+                        if (twr.Column15.Length > 0) if (!field15Dictionary.ContainsKey(twr.Column15.ToUpper().Substring(0, 1))) spozaSlownika = true;
+                        if (twr.Column15.Length < 1) spozaSlownika = true;
                     }
-                    if (czyj) if (IsPolish) Bl.Dodaj(n + 1, "P15", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P15", "Value out of the dictionary");
+                    if (spozaSlownika) if (IsPolish) Bl.Dodaj(n + 1, "P15", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P15", "Value out of the dictionary");
 
-                    czyj = false;
+                    spozaSlownika = false;
                     if (twr.Column16 != "")
                     {
-                        if (twr.Column16.Length > 1) if (!originCountryDictionary.ContainsKey(twr.Column16.ToUpper().Substring(0, 2))) czyj = true;
-                        if (twr.Column16.Length < 2) czyj = true;
+                        if (twr.Column16.Length > 1) if (!originCountryDictionary.ContainsKey(twr.Column16.ToUpper().Substring(0, 2))) spozaSlownika = true;
+                        if (twr.Column16.Length < 2) spozaSlownika = true;
                     }
-                    if (czyj) if (IsPolish) Bl.Dodaj(n + 1, "P16", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P16", "Value out of the dictionary");
+                    if (spozaSlownika) if (IsPolish) Bl.Dodaj(n + 1, "P16", "Wartość spoza słownika"); else Bl.Dodaj(n + 1, "P16", "Value out of the dictionary");
                 }
             }
             progressBar.Visible = false;
