@@ -33,11 +33,10 @@ namespace istat
 			if (cn.Length == 8)
 			{
 				string spacedCode = cn.Substring(0, 4) + " " + cn.Substring(4, 2) + " " + cn.Substring(6, 2);
-				string tab = "\t";
 				bool inSection = false;
 				foreach (string entry in TariffLines)
 				{
-					string line = entry.Replace(tab, "");
+					string line = entry.Replace("\t", "");
 					if (entry.Length > 7)
 						if (entry.Substring(0, 7) == "TARYFA " | entry.Substring(0, 7) == "TARIFF " | entry == "KODY SPECJALNE" | entry == "SPECIAL CODES")
 						{

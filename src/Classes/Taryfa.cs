@@ -126,8 +126,7 @@ namespace istat
             TreeNode tn_11 = new TreeNode();
             foreach (string s in L)
             {
-                string t = '\t'.ToString();
-                string txt = s.Replace(t, "");
+                string txt = s.Replace("\t", "");
                 TreeNode tn = new TreeNode(txt);
                 switch (tabow(s))
                 {
