@@ -43,6 +43,7 @@ namespace istat.Tests
         {
             Queue<object> kolejka = new Queue<object>(odpowiedzi);
             HashSet<Form> obsluzone = new HashSet<Form>();
+            Exception blad = null;
             Komunikaty.Clear();
             Otwarte.Clear();
             Timer timer = new Timer();
@@ -54,7 +55,16 @@ namespace istat.Tests
                     if (!f.Modal || !f.Visible || obsluzone.Contains(f))
                         continue;
                     obsluzone.Add(f);
-                    Odpowiedz(f, kolejka.Count > 0 ? kolejka.Dequeue() : DialogResult.Cancel);
+                    try
+                    {
+                        Odpowiedz(f, kolejka.Count > 0 ? kolejka.Dequeue() : DialogResult.Cancel);
+                    }
+                    catch (Exception e)
+                    {
+                        // An answer that fails closes its window, so that the test fails instead of hanging.
+                        blad = blad ?? e;
+                        f.Close();
+                    }
                 }
             };
             timer.Start();
@@ -67,6 +77,8 @@ namespace istat.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (blad != null)
+                throw new Exception("Odpowiedź na okno nie powiodła się", blad);
             Assert.Empty(kolejka);
         }
 

@@ -14,7 +14,25 @@ namespace istat.Tests
     public class PodpisTests
     {
         // A self-signed certificate with its key in the current user's store, as PLATFORM.md says for Mono.
+        // Mono does not load a key whose private exponent is a byte short (about one in ten): such a key is made anew.
         static X509Certificate2 Certyfikat(string nazwa)
+        {
+            X509Certificate2 cert = NowyCertyfikat(nazwa);
+            for (int i = 0; i < 5 && !MaKlucz(nazwa); i++)
+                cert = NowyCertyfikat(nazwa);
+            return cert;
+        }
+
+        static bool MaKlucz(string nazwa)
+        {
+            X509Store magazyn = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            magazyn.Open(OpenFlags.ReadOnly);
+            bool jest = magazyn.Certificates.Find(X509FindType.FindBySubjectName, nazwa, false).Cast<X509Certificate2>().Any(c => c.HasPrivateKey);
+            magazyn.Close();
+            return jest;
+        }
+
+        static X509Certificate2 NowyCertyfikat(string nazwa)
         {
             string katalog = Path.Combine(Path.GetTempPath(), "istat-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(katalog);
